@@ -13,15 +13,15 @@ namespace TextEdi
             this.textBox1.BackColor = this.TBBackColor;
             switch (Module1.TBTextAlign)
             {
-                case TextOrientation.LEFT:
-                    this.textBox1.TextAlign = HorizontalAlignment.Right;
-                    break;
-
-                case TextOrientation.RIGHT:
+                case TextOrientation.TAalignLeftSelected:
                     this.textBox1.TextAlign = HorizontalAlignment.Left;
                     break;
 
-                case TextOrientation.CENTERED:
+                case TextOrientation.TAalignRightSelected:
+                    this.textBox1.TextAlign = HorizontalAlignment.Right;
+                    break;
+
+                case TextOrientation.TAalignCenterSelected:
                     this.textBox1.TextAlign = HorizontalAlignment.Center;
                     break;
 
@@ -117,9 +117,9 @@ namespace TextEdi
 
         private void customizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.ASCII)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
-                // In modes other than ASCII the font cannot be changed. The signal is 1000, 1500,
+                // In modes other than text mode the font cannot be changed. The signal is 1000, 1500,
                 // 500, 1500 and 1000 Hz, about 290 ms in all, and Console.Beep blocks the UI
                 // thread for that time.
                 Console.Beep(0x3e8, 70);
@@ -161,7 +161,7 @@ namespace TextEdi
 
         private void customizeToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.ASCII)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(0x3e8, 70);
                 Console.Beep(0x5dc, 50);
@@ -181,7 +181,7 @@ namespace TextEdi
 
         private void customizeBackgroundToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.ASCII)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(0x3e8, 70);
                 Console.Beep(0x5dc, 50);
@@ -310,8 +310,66 @@ namespace TextEdi
             }
         }
 
+        private void panel1_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (this.DragStarted && (e.Button == MouseButtons.Left))
+            {
+                // Das Suchfeld wandert um den Weg der Maus seit panel1_MouseDown.
+                this.MousePositionEnd = Control.MousePosition;
+                System.Drawing.Point start = (System.Drawing.Point) this.MousePositionStart;
+                System.Drawing.Point end = (System.Drawing.Point) this.MousePositionEnd;
+                this.panel1.Location = new System.Drawing.Point((this.panel1.Left + end.X) - start.X, (this.panel1.Top + end.Y) - start.Y);
+                this.DragStarted = false;
+            }
+        }
+
+        /// <summary>
+        /// Sucht textBoxSearch.Text in textBox1.Text ab SearchFoundIndex. COMPLETE ist ein Treffer,
+        /// RESUME ein verworfener Kandidat (kein ganzes Wort), SEARCH_END nichts mehr gefunden.
+        /// </summary>
+        private SearchSatus SearchAlgorithm(bool ReplaceAll)
+        {
+            string text = this.textBox1.Text;
+            string term = this.textBoxSearch.Text;
+            int start = this.SearchFoundIndex;
+            // Bei "Alle ersetzen" geht die Suche hinter der eben eingefügten Ersetzung weiter.
+            if (ReplaceAll && this.ReplaceAllHit)
+            {
+                start += this.textBoxReplace.Text.Length;
+            }
+            this.ReplaceAllHit = false;
+            if ((term == "") || (start > text.Length))
+            {
+                return SearchSatus.SEARCH_END;
+            }
+            int index = text.IndexOf(term, start, this.checkBoxCase.Checked ? StringComparison.Ordinal : StringComparison.CurrentCultureIgnoreCase);
+            if (index < 0)
+            {
+                return SearchSatus.SEARCH_END;
+            }
+            int end = index + term.Length;
+            if (this.checkBoxWord.Checked && (((index > 0) && char.IsLetterOrDigit(text[index - 1])) || ((end < text.Length) && char.IsLetterOrDigit(text[end]))))
+            {
+                this.SearchFoundIndex = index + 1;
+                return SearchSatus.RESUME;
+            }
+            if (ReplaceAll)
+            {
+                this.SearchFoundIndex = index;
+                this.ReplaceAllHit = true;
+            }
+            else
+            {
+                this.textBox1.Select(index, term.Length);
+                this.textBox1.ScrollToCaret();
+                this.SearchFoundIndex = end;
+            }
+            return SearchSatus.COMPLETE;
+        }
+
         private void buttonSearch_Click(object sender, EventArgs e)
         {
+            this.ActualCursorPosition = this.textBox1.SelectionStart;
             this.SearchFoundIndex = this.ActualCursorPosition;
             this.wrap = false;
             SearchSatus searchSatus = SearchSatus.RESUME;
@@ -411,7 +469,7 @@ namespace TextEdi
             // An empty replacement does nothing at all, not even a search.
             if (this.textBoxReplace.Text != "")
             {
-                if ((this.SearchFoundIndex >= this.textBoxSearch.Text.Length) && (Module1.DispMode == DisplayMode.ASCII))
+                if ((this.SearchFoundIndex >= this.textBoxSearch.Text.Length) && (Module1.DispMode == DisplayMode.TextDispOn))
                 {
                     // The replacement happens only while the selection still equals the search
                     // term, compared case-insensitively under the current culture. A selection the
@@ -435,7 +493,7 @@ namespace TextEdi
                     }
                 }
                 // The next search runs even when nothing was replaced, so this button also steps
-                // to the next match. In modes other than ASCII it only searches.
+                // to the next match. In modes other than text mode it only searches.
                 this.buttonSearchAgain_Click(sender, e);
             }
         }
@@ -446,6 +504,7 @@ namespace TextEdi
             if (this.textBoxReplace.Text != "")
             {
                 this.SearchFoundIndex = 0;
+                this.ReplaceAllHit = false;
                 bool flag = false;
                 SearchSatus searchSatus;
                 do
@@ -456,11 +515,11 @@ namespace TextEdi
                         // The count is a ushort, so it wraps back to 0 after 65535 increments and
                         // would then report "Nicht gefunden".
                         num = (ushort) (num + 1);
-                        if (Module1.DispMode == DisplayMode.ASCII)
+                        if (Module1.DispMode == DisplayMode.TextDispOn)
                         {
                             // Here SearchFoundIndex is taken as the start of the match and
                             // selected over the length of the search term. Text is changed only in
-                            // ASCII mode, but matches are counted in every mode.
+                            // text mode, but matches are counted in every mode.
                             this.textBox1.Select(this.SearchFoundIndex, this.textBoxSearch.Text.Length);
                             this.textBox1.Cut();
                             this.textBox1.Paste(this.textBoxReplace.Text);
@@ -474,7 +533,7 @@ namespace TextEdi
                     }
                     // The loop ends once the end of the match reaches the end of the text, or when
                     // the search reports SEARCH_END.
-                    if ((Module1.DispMode == DisplayMode.ASCII) && ((this.textBoxSearch.Text.Length + this.SearchFoundIndex) >= this.textBox1.Text.Length))
+                    if ((Module1.DispMode == DisplayMode.TextDispOn) && ((this.textBoxSearch.Text.Length + this.SearchFoundIndex) >= this.textBox1.Text.Length))
                     {
                         flag = true;
                     }
@@ -498,8 +557,8 @@ namespace TextEdi
         {
             this.textBox1.Visible = true;
             this.textBox1.Show();
-            Module1.DispMode = DisplayMode.ASCII;
-            // Entering ASCII mode, which the style and replace handlers require, widens the form
+            Module1.DispMode = DisplayMode.TextDispOn;
+            // Entering text mode, which the style and replace handlers require, widens the form
             // to at least 860 px.
             if (System.Convert.ToInt32(0x35c) > this.Width)
             {
@@ -519,10 +578,10 @@ namespace TextEdi
             else
             {
                 this.CodePageIndex = this.listBoxCodepages.SelectedIndex;
-                this.ActualEncoding = this.Basic_Encodings[this.CodePageIndex];
-                // The text is re-encoded only in ASCII mode. In other modes only the chosen
+                ActualEncoding = this.Basic_Encodings[this.CodePageIndex];
+                // The text is re-encoded only in text mode. In other modes only the chosen
                 // encoding is stored.
-                if ((Module1.DispMode == DisplayMode.ASCII) && !this.Text_Change_Encoding())
+                if ((Module1.DispMode == DisplayMode.TextDispOn) && !this.Text_Change_Encoding())
                 {
                     MessageBox.Show("Fehler bei dem Versuch die Codierung auf " + this.Basic_Encodings_Names[this.CodePageIndex] + " zu ändern", "Fehler beim Ändern der Codierung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -556,7 +615,7 @@ namespace TextEdi
             // The names, the encodings and the loop bound of 6 below are parallel and are read by
             // the same index. All three must change together.
             this.Basic_Encodings_Names = new string[] { "ANSI", Encoding.Unicode.EncodingName, Encoding.BigEndianUnicode.EncodingName, "UTF-8", "UTF-32", Encoding.ASCII.EncodingName };
-            this.Basic_Encodings = new Encoding[] { Encoding.UTF7, Encoding.Unicode, Encoding.BigEndianUnicode, Encoding.UTF8, Encoding.UTF32, Encoding.ASCII };
+            this.Basic_Encodings = new Encoding[] { Encoding.Default, Encoding.Unicode, Encoding.BigEndianUnicode, Encoding.UTF8, Encoding.UTF32, Encoding.ASCII };
             do
             {
                 this.listBoxCodepages.Items.Add(this.Basic_Encodings_Names[index]);
@@ -576,7 +635,7 @@ namespace TextEdi
             // actually change the selection. Otherwise the user's first pick would be swallowed.
             this.Encoding_Set = true;
             this.listBoxCodepages.SelectedIndex = this.CodePageIndex;
-            this.ActualEncoding = this.Basic_Encodings[this.CodePageIndex];
+            ActualEncoding = this.Basic_Encodings[this.CodePageIndex];
             this.listBoxCodepages.Text = "Verfügbare Codierungen";
             this.listBoxCodepages.ToolTipText = "Verfügbare Codierungen";
             this.listBoxCodepages.ComboBox.Dock = DockStyle.Top;
@@ -843,7 +902,7 @@ namespace TextEdi
 
         private void toolStripButtonBold_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.ASCII)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(0x3e8, 70);
                 Console.Beep(0x5dc, 50);
@@ -862,7 +921,7 @@ namespace TextEdi
                     if (this.toolStripButtonItalic.Checked == true)
                     {
                         this.FontStyle = System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic;
-                        Module1.TBFontStyles = FontStyles.ItalicBold;
+                        Module1.TBFontStyles = FontStyles.BoldItalic;
                     }
                     else
                     {
@@ -907,7 +966,7 @@ namespace TextEdi
 
         private void toolStripButtonItalic_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.ASCII)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(0x3e8, 70);
                 Console.Beep(0x5dc, 50);
@@ -926,7 +985,7 @@ namespace TextEdi
                     if (this.toolStripButtonBold.Checked == true)
                     {
                         this.FontStyle = System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic;
-                        Module1.TBFontStyles = FontStyles.ItalicBold;
+                        Module1.TBFontStyles = FontStyles.BoldItalic;
                     }
                     else
                     {

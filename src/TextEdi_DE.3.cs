@@ -73,7 +73,7 @@ namespace TextEdi
             }
 
             // Outside text mode, a font choice is refused with a beep pattern.
-            if (DisplayMode.Text != Module1.DispMode)
+            if (DisplayMode.TextDispOn != Module1.DispMode)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);
@@ -156,7 +156,7 @@ namespace TextEdi
 
         private void toolStripComboBoxFSize_DropDownClosed(object sender, EventArgs e)
         {
-            if (Module1.DispMode == DisplayMode.Text)
+            if (Module1.DispMode == DisplayMode.TextDispOn)
             {
                 textBox1.Focus();
             }
@@ -186,7 +186,7 @@ namespace TextEdi
 
         private void toolStripTextBox1_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 return;
             }
@@ -299,7 +299,7 @@ namespace TextEdi
 
         private void TextBoxSize_DoubleClick(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);
@@ -436,7 +436,7 @@ namespace TextEdi
                 }
             }
 
-            if (Module1.DispMode == DisplayMode.Text)
+            if (Module1.DispMode == DisplayMode.TextDispOn)
             {
                 textBox1.Focus();
             }
@@ -458,7 +458,7 @@ namespace TextEdi
             int b = 0;
 
             // Without a text display, the size controls are emptied and hidden.
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 TextBoxSize.Text = "";
                 toolStripButtonMinus.Visible = false;
@@ -526,7 +526,7 @@ namespace TextEdi
 
         private void wrapTextToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);
@@ -572,7 +572,7 @@ namespace TextEdi
                 return;
             }
 
-            if (Module1.DispMode != DisplayMode.NoFileOpen && AskSaveFile)
+            if (Module1.DispMode != DisplayMode.BinaryDispOff && AskSaveFile)
             {
                 // Runs the close prompt. Its result comes back through GetResultFromVoidFunctions
                 // because the handler returns nothing. Abort or Cancel leave the current file open
@@ -594,7 +594,7 @@ namespace TextEdi
                 FileChanged = false;
             }
 
-            Module1.DispMode = DisplayMode.Text;
+            Module1.DispMode = DisplayMode.TextDispOn;
             FileInfo fileInfo = new FileInfo(FileNameString);
             OpenFileInfo = fileInfo;
             Module1.stream1length = (ulong)fileInfo.Length;
@@ -648,7 +648,7 @@ namespace TextEdi
             }
 
             // This handler opens the dropped file without asking to save the current one.
-            Module1.DispMode = DisplayMode.Text;
+            Module1.DispMode = DisplayMode.TextDispOn;
 
             try
             {
@@ -753,7 +753,7 @@ namespace TextEdi
         {
             DateTime dateTime = DateTime.Now;
             
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);
@@ -771,7 +771,7 @@ namespace TextEdi
 
         private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);
@@ -797,7 +797,7 @@ namespace TextEdi
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Module1.DispMode != DisplayMode.Text)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);

@@ -127,7 +127,7 @@ namespace TextEdi
             int fromPage;
             string text2;
             bool flag;
-            if (Module1.DispMode != DispMode.Default)
+            if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);

@@ -276,6 +276,100 @@ namespace TextEdi
         #endregion
 
         #region Unipuren Konstruktor
+        public TextEdi_DE()
+        {
+            InitializeComponent();
+
+            IsCurrentThread = Thread.CurrentThread;
+            MachineName = Environment.MachineName;
+            DomainName = Environment.UserDomainName;
+            AvailableCultures = System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.AllCultures);
+            AvailableLanguages = InputLanguage.InstalledInputLanguages;
+            CultureIndex = Math.Max(0, Array.FindIndex(AvailableCultures, c => c.Name == IsCurrentThread.CurrentCulture.Name));
+            LanguageIndex = Math.Max(0, AvailableLanguages.IndexOf(InputLanguage.CurrentInputLanguage));
+            Module1.DispMode = DisplayMode.BinaryDispOff;
+
+            // Voreinstellungen, bis die Einstellungsdatei etwas anderes sagt
+            FontFamily = "Courier New";
+            FontSize = (float)10.25;
+            FontStyle = FontStyle.Regular;
+            TBForeColor = Color.Black;
+            TBBackColor = Color.White;
+
+            SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "TextEdi_DE.ini");
+            HelpFileString = Path.Combine(Application.StartupPath, "TextEdi_Hilfe.html");
+            ReadSettingsFromFile();
+
+            CodePageDropDownInit();
+            CultureDropDownInit();
+            LanguageDropDownInit();
+            FontFamiliesDropDownInit();
+            FontSizeDropDownInit();
+            SetTextBox1Styles();
+        }
+
+        // Liest die von WriteSettingsToStringArray geschriebenen Zeilen; ohne Datei bleiben die Voreinstellungen.
+        private void ReadSettingsFromFile()
+        {
+            System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
+            if (!File.Exists(SettingsFile))
+            {
+                return;
+            }
+            ReadSettingsLines = File.ReadAllLines(SettingsFile, Encoding.ASCII);
+            if (ReadSettingsLines.Length < 28)
+            {
+                return;
+            }
+            try
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = new Point(int.Parse(ReadSettingsLines[0], inv), int.Parse(ReadSettingsLines[1], inv));
+                Size = new Size(int.Parse(ReadSettingsLines[2], inv), int.Parse(ReadSettingsLines[3], inv));
+                FontFamily = ReadSettingsLines[4];
+                FontSize = float.Parse(ReadSettingsLines[5], inv);
+                FontStyle = (FontStyle)int.Parse(ReadSettingsLines[6], inv);
+                TBForeColor = Color.FromArgb(int.Parse(ReadSettingsLines[7], inv));
+                TBBackColor = Color.FromArgb(int.Parse(ReadSettingsLines[8], inv));
+                Module1.TBTextAlign = (TextOrientation)int.Parse(ReadSettingsLines[9], inv);
+                CodePageIndex = int.Parse(ReadSettingsLines[10], inv);
+                CultureIndex = int.Parse(ReadSettingsLines[11], inv);
+                LanguageIndex = Math.Min(int.Parse(ReadSettingsLines[12], inv), AvailableLanguages.Count - 1);
+                textBox1.WordWrap = bool.Parse(ReadSettingsLines[13]);
+                wrapTextToolStripMenuItem.Text = textBox1.WordWrap ? "Volle Zeile" : "Umbruch";
+                PathNameString = ReadSettingsLines[14];
+            }
+            catch (FormatException)
+            {
+            }
+        }
+
+        // Füllt ReadSettingsLines[0..27] für Dispose__FormsLogic; Zeilen ohne Wert bleiben leer.
+        private void WriteSettingsToStringArray()
+        {
+            System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
+            ReadSettingsLines = new string[28];
+            for (int n = 0; n < ReadSettingsLines.Length; n++)
+            {
+                ReadSettingsLines[n] = "";
+            }
+            Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            ReadSettingsLines[0] = bounds.X.ToString(inv);
+            ReadSettingsLines[1] = bounds.Y.ToString(inv);
+            ReadSettingsLines[2] = bounds.Width.ToString(inv);
+            ReadSettingsLines[3] = bounds.Height.ToString(inv);
+            ReadSettingsLines[4] = FontFamily;
+            ReadSettingsLines[5] = FontSize.ToString("R", inv);
+            ReadSettingsLines[6] = ((int)FontStyle).ToString(inv);
+            ReadSettingsLines[7] = TBForeColor.ToArgb().ToString(inv);
+            ReadSettingsLines[8] = TBBackColor.ToArgb().ToString(inv);
+            ReadSettingsLines[9] = ((int)Module1.TBTextAlign).ToString(inv);
+            ReadSettingsLines[10] = CodePageIndex.ToString(inv);
+            ReadSettingsLines[11] = CultureIndex.ToString(inv);
+            ReadSettingsLines[12] = LanguageIndex.ToString(inv);
+            ReadSettingsLines[13] = textBox1.WordWrap.ToString();
+            ReadSettingsLines[14] = PathNameString;
+        }
 
         #region Event-Handler
         ////////////////////////////////////////////////////////////////////////////
