@@ -268,7 +268,7 @@ namespace TextEdi
             const string MS_WAIT = "        ";
             const string Version = "1.2";
             string   LineBreak = Environment.NewLine;
-            TestString = "QuariRia TextEdi: Datei bearbeiten und mehr." + LineBreak + LineBreak + "Text Editor: verschiedene Codierungen" + LineBreak + LineBreak + "Copyright (c) QuariRia (R) 2014" + "\0" + LineBreak + LineBreak + "Dieses Program ist installiert am PC:     " + MachineName + LineBreak + "Für die User Domain:                                          " + DomainName + LineBreak + LineBreak + "QuariRia Web - Site: http://www.QuariRia.example";
+            TestString = "QuariRia TextEdi: Datei bearbeiten und mehr." + LineBreak + LineBreak + "Text Editor: verschiedene Codierungen" + LineBreak + LineBreak + "Copyright (c) QuariRia (R) 2014" + LineBreak + LineBreak + "Dieses Program ist installiert am PC:     " + MachineName + LineBreak + "Für die User Domain:                                          " + DomainName + LineBreak + LineBreak + "QuariRia Web - Site: http://www.QuariRia.example";
 
             // A modal box deactivates the form, so the fade was stopped first.
             MessageBox.Show(TestString, MS_WAIT + "Über QuariRia (R) TextEdi " + Version + MS_WAIT, MessageBoxButtons.OK, MessageBoxIcon.Information);

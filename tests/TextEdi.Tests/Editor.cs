@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TextEdi.Tests
+{
+    /// <summary>
+    /// Starts the form as Main does and reaches its private controls, fields and handlers.
+    /// The settings file goes to a folder of the test run's own (XDG_DATA_HOME).
+    /// </summary>
+    static class Editor
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "TextEdi.Tests." + Guid.NewGuid().ToString("N"));
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static Editor()
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
+        }
+
+        public static string SettingsFile => Path.Combine(Folder, "TextEdi_DE.ini");
+
+        /// <summary>A first start: no settings file, the window shown.</summary>
+        public static TextEdi_DE Start(bool keepSettings = false)
+        {
+            if (!keepSettings)
+            {
+                File.Delete(SettingsFile);
+            }
+            // The shared state as a new process has it.
+            TextEdi_DE.Search_replace = false;
+            Module1.DoDeactivate = true;
+            Module1.TBTextAlign = TextOrientation.TAalignLeftSelected;
+            Module1.TBFontStyles = FontStyles.Regular;
+            Module1.TBFontSize = FontSizes.FontSize8;
+            var form = new TextEdi_DE();
+            form.Show();
+            return form;
+        }
+
+        public static string TempFile(string name, string text = null, System.Text.Encoding encoding = null)
+        {
+            string path = Path.Combine(Folder, name);
+            if (text != null)
+            {
+                File.WriteAllText(path, text, encoding ?? System.Text.Encoding.UTF8);
+            }
+            return path;
+        }
+
+        public static T Get<T>(this TextEdi_DE form, string field) => (T)typeof(TextEdi_DE).GetField(field, All).GetValue(form);
+
+        public static void Set(this TextEdi_DE form, string field, object value) => typeof(TextEdi_DE).GetField(field, All).SetValue(form, value);
+
+        public static object Call(this TextEdi_DE form, string method, params object[] args)
+        {
+            try
+            {
+                return typeof(TextEdi_DE).GetMethod(method, All).Invoke(form, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs an event handler the way its control does.</summary>
+        public static void Handle(this TextEdi_DE form, string handler, EventArgs e = null) => form.Call(handler, form, e ?? EventArgs.Empty);
+
+        /// <summary>Clicks a menu item or tool bar button by its field name.</summary>
+        public static void Press(this TextEdi_DE form, string item) => form.Get<ToolStripItem>(item).PerformClick();
+
+        public static TextBox Box(this TextEdi_DE form) => form.Get<TextBox>("textBox1");
+
+        /// <summary>New document holding the given text, as a user types it.</summary>
+        public static TextBox NewDocument(this TextEdi_DE form, string text)
+        {
+            form.Press("newASCIIToolStripMenuItem");
+            form.Box().Text = text;
+            form.Box().Select(0, 0);
+            return form.Box();
+        }
+
+        /// <summary>
+        /// Answers the modal boxes that the next action opens, in order, and returns their captions.
+        /// </summary>
+        public static List<string> Answer(params DialogResult[] answers)
+        {
+            var captions = new List<string>();
+            var queue = new Queue<DialogResult>(answers);
+            var answered = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.Visible && answered.Add(open))
+                    {
+                        captions.Add(open.Text.Trim());
+                        open.DialogResult = queue.Dequeue();
+                        if (queue.Count == 0)
+                        {
+                            timer.Dispose();
+                        }
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return captions;
+        }
+    }
+}
