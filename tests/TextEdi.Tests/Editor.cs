@@ -87,33 +87,34 @@ namespace TextEdi.Tests
             return form.Box();
         }
 
+        static Timer answering;
+
         /// <summary>
-        /// Answers the modal boxes that the next action opens, in order, and returns their captions.
+        /// Answers the modal boxes that the next action opens, in the given order: each by its caption,
+        /// or the first one open where the caption is null. Returns the captions answered so far.
         /// </summary>
-        public static List<string> Answer(params DialogResult[] answers)
+        public static List<string> Answer(params (string Caption, DialogResult Result)[] boxes)
         {
-            var captions = new List<string>();
-            var queue = new Queue<DialogResult>(answers);
+            var answeredCaptions = new List<string>();
+            var queue = new Queue<(string Caption, DialogResult Result)>(boxes);
             var answered = new HashSet<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            answering?.Dispose();
+            answering = new Timer { Interval = 50 };
+            answering.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open.Modal && open.Visible && answered.Add(open))
+                    string caption = open.Text.Trim();
+                    if (queue.Count > 0 && open.Modal && open.Visible && (queue.Peek().Caption ?? caption) == caption && answered.Add(open))
                     {
-                        captions.Add(open.Text.Trim());
-                        open.DialogResult = queue.Dequeue();
-                        if (queue.Count == 0)
-                        {
-                            timer.Dispose();
-                        }
+                        answeredCaptions.Add(caption);
+                        open.DialogResult = queue.Dequeue().Result;
                         return;
                     }
                 }
             };
-            timer.Start();
-            return captions;
+            answering.Start();
+            return answeredCaptions;
         }
     }
 }

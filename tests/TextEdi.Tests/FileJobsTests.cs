@@ -12,6 +12,8 @@ namespace TextEdi.Tests
     /// <summary>Datei and Hilfe menus: jobs 1 to 8, 24 and 27.</summary>
     public class FileJobsTests
     {
+        const string Question = "ACHTUNG: Datei vor dem Schließen speichern!";
+
         [Fact]
         public void StartShowsMenusToolBarAndStatusLineWithoutDocument()
         {
@@ -130,14 +132,15 @@ namespace TextEdi.Tests
             {
                 form.NewDocument("ungespeichert");
 
-                var asked = Editor.Answer(DialogResult.Cancel);
+                var asked = Editor.Answer((Question, DialogResult.Cancel));
                 form.Press("closeToolButton");
-                Assert.Equal(new[] { "ACHTUNG: Datei vor dem Schließen speichern!" }, asked);
+                Assert.Single(asked);
                 Assert.True(form.Box().Visible);
                 Assert.Equal("ungespeichert", form.Box().Text);
 
-                Editor.Answer(DialogResult.No);
+                asked = Editor.Answer((Question, DialogResult.No));
                 form.Press("closeToolStripMenuItem");
+                Assert.Single(asked);
                 Assert.False(form.Box().Visible);
                 Assert.Equal(DisplayMode.BinaryDispOff, Module1.DispMode);
             }
@@ -151,13 +154,15 @@ namespace TextEdi.Tests
                 form.NewDocument("ungespeichert");
                 var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
 
-                Editor.Answer(DialogResult.Cancel);
+                var asked = Editor.Answer((Question, DialogResult.Cancel));
                 form.Call("TextEdi_DE_FormClosing", form, closing);
+                Assert.Single(asked);
                 Assert.True(closing.Cancel);
 
                 closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                Editor.Answer(DialogResult.No);
+                asked = Editor.Answer((Question, DialogResult.No));
                 form.Call("TextEdi_DE_FormClosing", form, closing);
+                Assert.Single(asked);
                 Assert.False(closing.Cancel);
             }
         }
