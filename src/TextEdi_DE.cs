@@ -326,6 +326,8 @@ namespace TextEdi
                 StartPosition = FormStartPosition.Manual;
                 Location = new Point(int.Parse(ReadSettingsLines[0], inv), int.Parse(ReadSettingsLines[1], inv));
                 Size = new Size(int.Parse(ReadSettingsLines[2], inv), int.Parse(ReadSettingsLines[3], inv));
+                // Mono moves no hidden anchored control with the form, so the text box takes the new size here.
+                textBox1.Size = new Size(ClientSize.Width - textBox1.Left, ClientSize.Height - textBox1.Top);
                 FontFamily = ReadSettingsLines[4];
                 FontSize = float.Parse(ReadSettingsLines[5], inv);
                 FontStyle = (FontStyle)int.Parse(ReadSettingsLines[6], inv);

@@ -190,6 +190,7 @@ namespace TextEdi.Tests
                 form.Press("wrapTextToolStripMenuItem");
                 form.Get<ToolStripComboBox>("listBoxCodepages").SelectedIndex = 3;
                 form.Location = new Point(40, 30);
+                form.Width = 700;
             }
             Module1.TBTextAlign = TextOrientation.TAalignLeftSelected;
 
@@ -205,6 +206,7 @@ namespace TextEdi.Tests
                 Assert.Equal(3, form.Get<ToolStripComboBox>("listBoxCodepages").SelectedIndex);
                 Assert.Equal(Encoding.UTF8, TextEdi_DE.ActualEncoding);
                 Assert.Equal(new Point(40, 30), form.Location);
+                Assert.Equal(form.ClientSize.Width, form.Box().Right);
             }
         }
     }
