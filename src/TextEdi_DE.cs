@@ -336,7 +336,7 @@ namespace TextEdi
                 Module1.TBTextAlign = (TextOrientation)int.Parse(ReadSettingsLines[9], inv);
                 CodePageIndex = int.Parse(ReadSettingsLines[10], inv);
                 CultureIndex = int.Parse(ReadSettingsLines[11], inv);
-                LanguageIndex = Math.Min(int.Parse(ReadSettingsLines[12], inv), AvailableLanguages.Count - 1);
+                LanguageIndex = int.Parse(ReadSettingsLines[12], inv);
                 textBox1.WordWrap = bool.Parse(ReadSettingsLines[13]);
                 wrapTextToolStripMenuItem.Text = textBox1.WordWrap ? "Volle Zeile" : "Umbruch";
                 PathNameString = ReadSettingsLines[14];

@@ -143,7 +143,7 @@ namespace TextEdi.Tests
                 list.SelectedIndex = 5;
                 Assert.Equal(Encoding.ASCII, TextEdi_DE.ActualEncoding);
                 Assert.Equal("Gr??e", box.Text);
-                Assert.Contains("US-ASCII", form.Get<OpenFileDialog>("openFileDialog1").Title + form.Get<string[]>("Basic_Encodings_Names")[5]);
+                Assert.Equal(Encoding.ASCII.EncodingName, form.Get<string[]>("Basic_Encodings_Names")[list.SelectedIndex]);
             }
         }
 
