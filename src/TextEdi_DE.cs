@@ -297,6 +297,8 @@ namespace TextEdi
             TBBackColor = Color.White;
 
             SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "TextEdi_DE.ini");
+            // Mono legt den Ordner trotz SpecialFolderOption.Create nicht an; auch buffy.buf liegt dort.
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
             HelpFileString = Path.Combine(Application.StartupPath, "TextEdi_Hilfe.html");
             ReadSettingsFromFile();
 

@@ -18,19 +18,26 @@ namespace TextEdi.Tests
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "TextEdi.Tests." + Guid.NewGuid().ToString("N"));
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        static readonly string DataFolder = Path.Combine(Folder, "share");
+
         static Editor()
         {
             Directory.CreateDirectory(Folder);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataFolder);
         }
 
-        public static string SettingsFile => Path.Combine(Folder, "TextEdi_DE.ini");
+        public static string SettingsFile => Path.Combine(DataFolder, "TextEdi_DE.ini");
 
-        /// <summary>A first start: no settings file, the window shown.</summary>
-        public static TextEdi_DE Start(bool keepSettings = false)
+        /// <summary>A first start: no settings file, the window shown; a new user's has no data folder at all.</summary>
+        public static TextEdi_DE Start(bool keepSettings = false, bool newUser = false)
         {
-            if (!keepSettings)
+            if (newUser && Directory.Exists(DataFolder))
             {
+                Directory.Delete(DataFolder, true);
+            }
+            else if (!keepSettings)
+            {
+                Directory.CreateDirectory(DataFolder);
                 File.Delete(SettingsFile);
             }
             // The shared state as a new process has it.

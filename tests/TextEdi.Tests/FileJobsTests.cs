@@ -180,7 +180,8 @@ namespace TextEdi.Tests
         [Fact]
         public void SettingsWrittenOnDisposeComeBackAtTheNextStart()
         {
-            using (var form = Editor.Start())
+            var asked = Editor.Answer(("Fehler beim Ändern der Codierung!", DialogResult.OK), ("FEHLER: Datei Fehler", DialogResult.OK));
+            using (var form = Editor.Start(newUser: true))
             {
                 form.NewDocument("x");
                 form.Press("courierNewToolStripMenuItem");
@@ -192,6 +193,7 @@ namespace TextEdi.Tests
                 form.Location = new Point(40, 30);
                 form.Width = 700;
             }
+            Assert.Empty(asked);
             Module1.TBTextAlign = TextOrientation.TAalignLeftSelected;
 
             using (var form = Editor.Start(keepSettings: true))

@@ -136,13 +136,15 @@ namespace TextEdi.Tests
         [Fact]
         public void EncodingListReencodesTheShownText()
         {
-            using (var form = Editor.Start())
+            var asked = Editor.Answer(("Fehler beim Ändern der Codierung!", DialogResult.OK), ("FEHLER: Datei Fehler", DialogResult.OK));
+            using (var form = Editor.Start(newUser: true))
             {
-                var box = form.NewDocument("Grüße");
+                var box = form.NewDocument("Grüße, 5 €");
                 var list = form.Get<ToolStripComboBox>("listBoxCodepages");
                 list.SelectedIndex = 5;
+                Assert.Empty(asked);
                 Assert.Equal(Encoding.ASCII, TextEdi_DE.ActualEncoding);
-                Assert.Equal("Gr??e", box.Text);
+                Assert.Equal("Gr??e, 5 ?", box.Text);
                 Assert.Equal(Encoding.ASCII.EncodingName, form.Get<string[]>("Basic_Encodings_Names")[list.SelectedIndex]);
             }
         }
