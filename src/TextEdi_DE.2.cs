@@ -44,6 +44,9 @@ namespace TextEdi
         private void StartUpTimer_Tick(object sender, EventArgs e)
         {
             this.Show();
+            // The drop-down inits in the constructor gave the lists their widths after the tool
+            // bar's first layout; Mono keeps the stale places until the bar is laid out again.
+            this.toolStrip1.PerformLayout();
             // Stopping the timer on its first tick means the form is shown only once.
             this.StartUpTimer.Stop();
             this.StartUpTimer.Enabled = false;
