@@ -855,6 +855,8 @@ namespace TextEdi
                 PrintTriggered = true;
                 printPreviewToolStripMenuItem.Enabled = false;
                 PrintString = PrintString_Sel;
+                // Mono's preview leaves its own controller on the document; printing needs the standard one.
+                printDocument1.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
                 printDocument1.Print();
             }
         }

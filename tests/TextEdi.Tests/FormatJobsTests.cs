@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
+using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -200,37 +201,56 @@ namespace TextEdi.Tests
             return text.ToString();
         }
 
+        static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        static string[] Pdfs() => Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder, "*.pdf") : new string[0];
+
+        /// <summary>Waits up to a minute for a finished PDF from the cups-pdf queue that was not there before; returns its text.</summary>
+        static string NextPdf(string[] before)
+        {
+            for (int tries = 0; tries < 300; tries++)
+            {
+                foreach (string path in Pdfs())
+                {
+                    string text = Array.IndexOf(before, path) < 0 ? File.ReadAllText(path) : "";
+                    if (text.TrimEnd().EndsWith("%%EOF"))
+                    {
+                        return text;
+                    }
+                }
+                Thread.Sleep(200);
+            }
+            throw new TimeoutException("No PDF came from the cups-pdf queue.");
+        }
+
         [Fact]
-        public void PrintPreviewAndPrintCountThePages()
+        public void PrintAfterThePreviewReachesThePrinter()
         {
             using (var form = Editor.Start())
             {
-                var box = form.NewDocument(Lines(100));
-                var document = form.Get<PrintDocument>("printDocument1");
-                var preview = new PreviewPrintController();
-                document.PrintController = preview;
-
-                // The menu item prepares the text and opens the preview, which is shown here without its
-                // document and closed; the pages then come from the same document and controller.
-                form.Get<PrintPreviewDialog>("printPreviewDialog1").Document = null;
-                var asked = Editor.Answer((null, DialogResult.Cancel));
+                var box = form.NewDocument(Lines(130));
+                // Mono's preview renders again while the first page-number question is open, so it asks twice.
+                var asked = Editor.Answer(("Seitennummern einfügen?", DialogResult.No), ("Seitennummern einfügen?", DialogResult.No), (null, DialogResult.Cancel));
                 form.Press("printPreviewToolStripMenuItem");
-                Assert.False(form.Get<ToolStripMenuItem>("printToolStripMenuItem").Enabled);
-                asked = Editor.Answer(("Seitennummern einfügen?", DialogResult.No));
-                document.Print();
-                Assert.Single(asked);
+                Assert.Equal(3, asked.Count);
                 Assert.False(form.Get<bool>("PrintPageNr"));
-                Assert.Equal(2, preview.GetPreviewPageInfo().Length);
                 Assert.True(form.Get<ToolStripMenuItem>("printToolStripMenuItem").Enabled);
 
-                box.Select(0, 40);
-                form.Get<PrintDialog>("printDialog1").PrinterSettings.PrintRange = PrintRange.Selection;
+                string[] before = Pdfs();
                 asked = Editor.Answer((null, DialogResult.OK), ("Seitennummern einfügen?", DialogResult.Yes));
                 form.Press("printToolStripMenuItem");
                 Assert.Equal(2, asked.Count);
                 Assert.True(form.Get<bool>("PrintPageNr"));
-                Assert.Single(preview.GetPreviewPageInfo());
+                Assert.Contains("/Count 2", NextPdf(before));
+
+                box.Select(0, 40);
+                form.Get<PrintDialog>("printDialog1").PrinterSettings.PrintRange = PrintRange.Selection;
+                before = Pdfs();
+                asked = Editor.Answer((null, DialogResult.OK), ("Seitennummern einfügen?", DialogResult.No));
+                form.Press("printToolStripMenuItem");
+                Assert.Equal(2, asked.Count);
                 Assert.Equal(box.Text.Substring(0, 40), form.Get<string>("PrintString_Sel"));
+                Assert.Contains("/Count 1", NextPdf(before));
             }
         }
 
