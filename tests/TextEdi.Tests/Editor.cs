@@ -31,14 +31,14 @@ namespace TextEdi.Tests
         /// <summary>A first start: no settings file, the window shown; a new user's has no data folder at all.</summary>
         public static TextEdi_DE Start(bool keepSettings = false, bool newUser = false)
         {
-            if (newUser && Directory.Exists(DataFolder))
-            {
-                Directory.Delete(DataFolder, true);
-            }
-            else if (!keepSettings)
+            if (!keepSettings)
             {
                 Directory.CreateDirectory(DataFolder);
                 File.Delete(SettingsFile);
+            }
+            if (newUser)
+            {
+                Directory.Delete(DataFolder, true);
             }
             // The shared state as a new process has it.
             TextEdi_DE.Search_replace = false;
