@@ -153,10 +153,20 @@ namespace TextEdi
                         this.toolStripButtonBold.Checked = true;
                         this.toolStripButtonBold.CheckState = CheckState.Checked;
                     }
+                    else
+                    {
+                        this.toolStripButtonBold.Checked = false;
+                        this.toolStripButtonBold.CheckState = CheckState.Unchecked;
+                    }
                     if ((this.FontStyle & System.Drawing.FontStyle.Italic) == System.Drawing.FontStyle.Italic)
                     {
                         this.toolStripButtonItalic.Checked = true;
                         this.toolStripButtonItalic.CheckState = CheckState.Checked;
+                    }
+                    else
+                    {
+                        this.toolStripButtonItalic.Checked = false;
+                        this.toolStripButtonItalic.CheckState = CheckState.Unchecked;
                     }
                 }
             }
@@ -440,10 +450,10 @@ namespace TextEdi
                 return;
             }
             int searchAgainPoint = this.SearchAgainPoint;
-            // The offer to go on from the start appears only if the first hit lay beyond the
-            // length of the search term and the search has passed it. Answering No leaves the
+            // The offer to go on from the start appears only if a first hit was found (its end
+            // is kept, so it lies past 0) and the search has passed it. Answering No leaves the
             // label unchanged.
-            if (searchAgainPoint > this.textBoxSearch.Text.Length && this.SearchFoundIndex >= searchAgainPoint)
+            if (searchAgainPoint > 0 && this.SearchFoundIndex >= searchAgainPoint)
             {
                 if (DialogResult.Yes == MessageBox.Show("Am Anfang fortsetzen?", "Ende der Datei erreicht!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -919,6 +929,7 @@ namespace TextEdi
                 // bold and italic combine.
                 this.toolStripButtonBold.Checked = !this.toolStripButtonBold.Checked;
                 System.Drawing.FontStyle fontStyle = this.FontStyle;
+                FontStyles fontStyles = Module1.TBFontStyles;
                 if (this.toolStripButtonBold.Checked == true)
                 {
                     if (this.toolStripButtonItalic.Checked == true)
@@ -952,6 +963,7 @@ namespace TextEdi
                     // previous style and the toggle state are then restored, and the text box
                     // keeps its old font.
                     this.FontStyle = fontStyle;
+                    Module1.TBFontStyles = fontStyles;
                     this.toolStripButtonBold.Checked = !this.toolStripButtonBold.Checked;
                 }
                 // The caret goes back to the editor so that typing continues without a click.
@@ -983,6 +995,7 @@ namespace TextEdi
                 // italic and bold combine.
                 this.toolStripButtonItalic.Checked = !this.toolStripButtonItalic.Checked;
                 System.Drawing.FontStyle fontStyle = this.FontStyle;
+                FontStyles fontStyles = Module1.TBFontStyles;
                 if (this.toolStripButtonItalic.Checked == true)
                 {
                     if (this.toolStripButtonBold.Checked == true)
@@ -1015,6 +1028,7 @@ namespace TextEdi
                     // On an ArgumentException from Font, the previous style and the toggle are
                     // restored, and the text box keeps its old font.
                     this.FontStyle = fontStyle;
+                    Module1.TBFontStyles = fontStyles;
                     this.toolStripButtonItalic.Checked = !this.toolStripButtonItalic.Checked;
                 }
                 this.textBox1.Focus();

@@ -86,16 +86,18 @@ namespace TextEdi
             // The list index doubles as an index into ExistingFontFamilies, because
             // FontFamiliesDropDownInit adds the names in array order. Sorting the list or adding
             // other items would make this pick the wrong family.
+            string temp = FontFamily;
             FontFamily = ExistingFontFamilies[toolStripComboBoxFontFamily.SelectedIndex].Name;
 
             try
             {
                 // The Font constructor throws ArgumentException when the family does not support
-                // the current style. The text box then keeps its previous font.
+                // the current style. The text box and the family field then keep the previous font.
                 textBox1.Font = new Font(FontFamily, FontSize, FontStyle, GraphicsUnit.Point, 0);
             }
             catch (ArgumentException)
             {
+                FontFamily = temp;
             }
 
             textBox1.Focus();
@@ -556,9 +558,10 @@ namespace TextEdi
             try
             {
                 // A drop without file data gives null here. The NullReferenceException on Length
-                // is caught and the drop is ignored. Only the first dropped file is opened.
+                // is caught and the drop is ignored, as is a dropped folder. Only the first dropped
+                // file is opened.
                 array = (string[])e.Data.GetData(DataFormats.FileDrop);
-                if (array.Length > 0)
+                if (array.Length > 0 && File.Exists(array[0]))
                 {
                     FileNameString = array[0];
                 }
@@ -633,7 +636,7 @@ namespace TextEdi
             try
             {
                 array = (string[])e.Data.GetData(DataFormats.FileDrop);
-                if (array.Length > 0)
+                if (array.Length > 0 && File.Exists(array[0]))
                 {
                     FileNameString = array[0];
                 }
@@ -647,7 +650,18 @@ namespace TextEdi
                 return;
             }
 
-            // This handler opens the dropped file without asking to save the current one.
+            // A changed document is first offered for saving, as on a drop onto the text box.
+            if (Module1.DispMode != DisplayMode.BinaryDispOff && AskSaveFile)
+            {
+                closeToolButton_Click(sender, e);
+                DialogResult dr = GetResultFromVoidFunctions;
+                if (dr == DialogResult.Abort || dr == DialogResult.Cancel)
+                {
+                    AskSaveFile = true;
+                    return;
+                }
+            }
+
             Module1.DispMode = DisplayMode.TextDispOn;
 
             try
@@ -828,10 +842,10 @@ namespace TextEdi
                     case System.Drawing.Printing.PrintRange.SomePages:
                         {
                             PrintString_Sel = textBox1.Text;
-                            // The page difference is cast to sbyte, so only its low 8 bits remain.
-                            // Pages 1 to 3 give 2, but pages 1 to 200 give 199, which wraps to
-                            // -57. A difference of 0 or less ends here without printing.
-                            sbyte diff = (sbyte)(printDialog1.PrinterSettings.ToPage - printDialog1.PrinterSettings.FromPage);
+                            // PrintSelection holds the number of pages in the range: pages 1 to 3
+                            // give 3, a single page 1. A range that ends before it starts prints
+                            // nothing.
+                            int diff = printDialog1.PrinterSettings.ToPage - printDialog1.PrinterSettings.FromPage + 1;
                             PrintSelection = diff;
                             if (diff <= 0)
                             {

@@ -159,14 +159,14 @@ namespace TextEdi
             {
                 num6 = 1;
             }
-            sbyte selection = this.PrintSelection;
+            int selection = this.PrintSelection;
             if (selection > 0)
             {
                 fromPage = this.printDialog1.PrinterSettings.FromPage;
-                // Page range: start at (FromPage - 1) * num and end at (PrintSelection + FromPage)
-                // * num, capped at the text length. Example: FromPage 2, PrintSelection 3, num
-                // 2000 gives characters 2000 to 10000.
-                num7 = ((int)this.PrintSelection + fromPage) * num;
+                // Page range: start at (FromPage - 1) * num and end at (PrintSelection + FromPage
+                // - 1) * num, capped at the text length. Example: FromPage 2, PrintSelection 3, num
+                // 2000 gives characters 2000 to 8000.
+                num7 = ((int)this.PrintSelection + fromPage - 1) * num;
                 if (num7 > this.PrintString_Sel.Length)
                 {
                     num7 = this.PrintString_Sel.Length;
@@ -176,7 +176,8 @@ namespace TextEdi
                 num8 = text3.LastIndexOf(" ");
                 num9 = text3.LastIndexOf("\r\n");
                 // Cut at the last line break when it follows the last space or lies within three
-                // lines of the end; otherwise cut at the last space.
+                // lines of the end; otherwise cut at the last space. A range that reaches the text
+                // end, or holds neither, is kept whole.
                 if (num9 > num8 || text3.Length - num9 <= num6 * 3)
                 {
                     num4 = num9;
@@ -185,12 +186,20 @@ namespace TextEdi
                 {
                     num4 = num8;
                 }
+                if (num4 < 0 || num7 == this.PrintString_Sel.Length)
+                {
+                    num4 = text3.Length;
+                }
                 text3 = text3.Substring(0, num4);
                 num8 = text3.IndexOf(" ");
                 num9 = text3.IndexOf("\r\n");
                 // Skip the partial first word, or the partial first line when its break comes
                 // early, so the range starts on a whole word or line.
-                if (num9 >= num8 && num9 > (num6 << 1))
+                if (fromPage == 0)
+                {
+                    // From the text start there is nothing to skip.
+                }
+                else if (num9 >= num8 && num9 > (num6 << 1))
                 {
                     num4 = -1 - num8 + num4;
                     fromPage = num8 + 1;
@@ -227,10 +236,18 @@ namespace TextEdi
                 {
                     num4 = num8;
                 }
+                if (num4 < 0 || charIndexFromPosition + num10 == this.PrintString_Sel.Length)
+                {
+                    num4 = num10;
+                }
                 text4 = text4.Substring(0, num4);
                 num8 = text4.IndexOf(" ");
                 num9 = text4.IndexOf("\r\n");
-                if (num9 >= num8 && num9 > (num6 << 1))
+                if (charIndexFromPosition == 0)
+                {
+                    fromPage = 0;
+                }
+                else if (num9 >= num8 && num9 > (num6 << 1))
                 {
                     num4 = -1 - num8 + num4;
                     fromPage = num8 + 1;

@@ -198,7 +198,7 @@ namespace TextEdi
 		private int CodePageIndex;
 		private string PrintString;
 		private string PrintString_Sel;
-		private sbyte PrintSelection;
+		private int PrintSelection;
 		private ushort PageNr;
 		private bool wrap;
 		private bool ReplaceAllHit;
@@ -868,6 +868,8 @@ namespace TextEdi
 			this.printPreviewDialog1.Document = this.printDocument1;
 			this.printPreviewDialog1.Name = "printPreviewDialog1";
 			this.printDialog1.Document = this.printDocument1;
+			this.printDialog1.AllowSomePages = true;
+			this.printDialog1.AllowCurrentPage = true;
 			// 
 			// timer1, PosChangedTimer, StartUpTimer, ShowIconCorrectTime
 			// 

@@ -495,6 +495,11 @@ namespace TextEdi
                     PathNameString = OpenFileInfo.DirectoryName;
 
                 }
+                else
+                {
+                    // The dialog stays open, so a failed write never comes back as OK.
+                    e.Cancel = true;
+                }
             }
         }
 
@@ -986,6 +991,8 @@ namespace TextEdi
 
                         toolStripButtonBold.Checked = true;
                         toolStripButtonBold.CheckState = CheckState.Checked;
+                        toolStripButtonItalic.Checked = false;
+                        toolStripButtonItalic.CheckState = CheckState.Unchecked;
                         break;
                     }
                 default:
@@ -1021,6 +1028,8 @@ namespace TextEdi
                         toolStripButtonItalic.Checked = true;
 
                         toolStripButtonItalic.CheckState = CheckState.Checked;
+                        toolStripButtonBold.Checked = false;
+                        toolStripButtonBold.CheckState = CheckState.Unchecked;
                         break;
                     }
                 default:

@@ -87,6 +87,16 @@ namespace TextEdi.Tests
                 form.Call("textBox1_DragDrop", form, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { second }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Equal("Zweite", form.Box().Text);
                 Assert.Equal(DisplayMode.TextDispOn, Module1.DispMode);
+
+                // A folder is no file; a changed text is offered for saving on a drop onto the form too.
+                form.Call("textBox1_DragDrop", form, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Editor.Folder }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal("Zweite", form.Box().Text);
+                form.Box().Text = "geändert";
+                var asked = Editor.Answer((Question, DialogResult.Cancel));
+                form.Call("TextEdi_DE_DragDrop", form, new DragEventArgs(files, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Single(asked);
+                Assert.Equal("geändert", form.Box().Text);
+                Assert.True(form.Box().Visible);
             }
         }
 
@@ -122,6 +132,14 @@ namespace TextEdi.Tests
                 Assert.Equal("Grüße a+b", File.ReadAllText(path, Encoding.Default));
                 Assert.StartsWith("Neu gespeichert als: " + path, form.Get<Label>("StatusBar").Text);
                 Assert.Equal(path, TextEdi_DE.FileNameString);
+
+                // A failed write keeps the dialog open, so it does not come back as OK.
+                form.Get<SaveFileDialog>("saveFileDialog1").FileName = Path.Combine(Editor.Folder, "fehlt", "neu.txt");
+                var failed = new CancelEventArgs();
+                var asked = Editor.Answer(("FEHLER: Die Datei konnte nicht gespeichert werden", DialogResult.OK));
+                form.Call("saveFileDialog1_FileOk", form, failed);
+                Assert.Single(asked);
+                Assert.True(failed.Cancel);
             }
         }
 

@@ -82,6 +82,10 @@ namespace TextEdi.Tests
                 Assert.Equal(12f, box.Font.Size);
                 Assert.Equal(12f, form.Get<float>("FontSize"));
                 Assert.True(form.Get<ToolStripButton>("toolStripButtonBold").Checked);
+                form.Get<FontDialog>("fontDialog1").Font = new Font("Courier New", 12);
+                Editor.Answer((null, DialogResult.OK));
+                form.Press("customizeToolStripMenuItem");
+                Assert.False(form.Get<ToolStripButton>("toolStripButtonBold").Checked);
             }
         }
 
@@ -251,6 +255,31 @@ namespace TextEdi.Tests
                 Assert.Equal(2, asked.Count);
                 Assert.Equal(box.Text.Substring(0, 40), form.Get<string>("PrintString_Sel"));
                 Assert.Contains("/Count 1", NextPdf(before));
+            }
+        }
+
+        [Fact]
+        public void PageRangeKeepsTheFirstAndLastLineAndPrintsTextWithoutBreaks()
+        {
+            using (var form = Editor.Start())
+            {
+                var settings = form.Get<PrintDialog>("printDialog1").PrinterSettings;
+                settings.PrintRange = PrintRange.SomePages;
+                settings.FromPage = 1;
+                settings.ToPage = 200;
+                var box = form.NewDocument("Der Hund\r\nund der Hase\r\nEnde");
+                var asked = Editor.Answer((null, DialogResult.OK), ("Seitennummern einfügen?", DialogResult.No));
+                form.Press("printToolStripMenuItem");
+                Assert.Equal(2, asked.Count);
+                Assert.Equal(box.Text, form.Get<string>("PrintString_Sel"));
+
+                // One page of a text longer than a page, with neither space nor line break.
+                settings.ToPage = 1;
+                box.Text = new string('x', 20000);
+                asked = Editor.Answer((null, DialogResult.OK), ("Seitennummern einfügen?", DialogResult.No));
+                form.Press("printToolStripMenuItem");
+                Assert.Equal(2, asked.Count);
+                Assert.InRange(form.Get<string>("PrintString_Sel").Length, 1, 19999);
             }
         }
 
