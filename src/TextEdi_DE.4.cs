@@ -166,7 +166,7 @@ namespace TextEdi
                 // Page range: start at (FromPage - 1) * num and end at (PrintSelection + FromPage
                 // - 1) * num, capped at the text length. Example: FromPage 2, PrintSelection 3, num
                 // 2000 gives characters 2000 to 8000.
-                num7 = ((int)this.PrintSelection + fromPage - 1) * num;
+                num7 = (this.PrintSelection + fromPage - 1) * num;
                 if (num7 > this.PrintString_Sel.Length)
                 {
                     num7 = this.PrintString_Sel.Length;
@@ -245,6 +245,7 @@ namespace TextEdi
                 num9 = text4.IndexOf("\r\n");
                 if (charIndexFromPosition == 0)
                 {
+                    // From the text start there is nothing to skip.
                     fromPage = 0;
                 }
                 else if (num9 >= num8 && num9 > (num6 << 1))
