@@ -927,14 +927,13 @@ namespace TextEdi
 			this.PerformLayout();
 		}
 
-		private void Dispose__FormsLogic()
+		private void SaveSettingsAndDisposeComponents()
 		{
             string lineEnd;
             string zero;
 
             byte index;
 
-            IContainer container;
             DateTime now = DateTime.Now;
 			string text = "";
 			this.WriteSettingsToStringArray();
@@ -957,10 +956,9 @@ namespace TextEdi
                 Stop_Deactivation_Main();
 				MessageBox.Show("   Die Einstellungen konnten nicht gespeichert werden!   ", "FEHLER: Datei Fehler" + "        ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-            container = this.components;
-            if (container != null)
+            if (this.components != null)
 			{
-				container.Dispose();
+				this.components.Dispose();
 			}
 		}
 	}

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 
@@ -14,7 +13,6 @@ namespace TextEdi
 	public partial class TextEdi_DE : Form
 	{
 		
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Text_Change_Encoding() {
             bool result;
             try
@@ -36,7 +34,6 @@ namespace TextEdi
             return result;
 		}
 		
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool GetNextDisplay() {
             // Cleared first so a failed read never leaves the previous file's text.
             TextEdi_DE.ShowFileString = "";
@@ -54,13 +51,12 @@ namespace TextEdi
             return result;
 		}
 		
-		[return: MarshalAs(UnmanagedType.U1)]
 		private bool WriteTextFile(string SContents, Encoding InEncoding) {
-            string text = "Gefundene Fehler: ";
-            byte b = 0;
+            string errors = "Gefundene Fehler: ";
+            byte reported = 0;
             // Up to 100 immediate attempts; each exception type adds its message to the report
-            // only once, via bits 1 and 2 of b.
-            for (uint num = 0u; num < 100u; num += 1u)
+            // only once, via bits 1 and 2 of reported.
+            for (int attempt = 0; attempt < 100; attempt++)
             {
                 try
                 {
@@ -70,29 +66,24 @@ namespace TextEdi
                 }
                 catch (IOException ex)
                 {
-                    if (((int)b & 1) == 0)
+                    if ((reported & 1) == 0)
                     {
-                        text = text + "\r\n" + ex.Message;
-                        b |= 1;
+                        errors = errors + "\r\n" + ex.Message;
+                        reported |= 1;
                     }
                 }
                 catch (UnauthorizedAccessException ex2)
                 {
-                    if (((int)b & 2) == 0)
+                    if ((reported & 2) == 0)
                     {
-                        text = text + "\r\n" + ex2.Message;
-                        b |= 2;
+                        errors = errors + "\r\n" + ex2.Message;
+                        reported |= 2;
                     }
                 }
             }
             this.Stop_Deactivation_Main();
-            MessageBox.Show(string.Concat(new string[]
-			{
-				"Speicher in Datei: " + TextEdi_DE.FileNameString,
-				" war nicht erfolgreich! Ist der Pfad beschreibbar?",
-				"\r\n",
-				text
-			}), "FEHLER: Die Datei konnte nicht gespeichert werden        ", 
+            MessageBox.Show("Speicher in Datei: " + TextEdi_DE.FileNameString +
+				" war nicht erfolgreich! Ist der Pfad beschreibbar?" + "\r\n" + errors, "FEHLER: Die Datei konnte nicht gespeichert werden        ", 
 			MessageBoxButtons.OK, 
 			MessageBoxIcon.Hand);
             // Marks the document as still unsaved after all attempts failed.
@@ -116,17 +107,16 @@ namespace TextEdi
 		}
 		
 		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
-            string text = "";
-            int num = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num6;
-            int num7;
-            int num8;
-            int num9;
-            int fromPage;
-            string text2;
-            bool flag;
+            string pageText = "";
+            int charsFitted = 0;
+            int linesFitted = 0;
+            int cutAt = 0;
+            int charsPerLine;
+            int limit;
+            int space;
+            int lineBreak;
+            int offset;
+            bool withPageNumber;
             if (Module1.DispMode != DisplayMode.TextDispOn)
             {
                 Console.Beep(1000, 70);
@@ -137,11 +127,11 @@ namespace TextEdi
                 return;
             }
             SizeF size = e.MarginBounds.Size;
-            // num receives the number of characters that fit inside the margins and num3 the
-            // number of lines they fill; both are measured on the whole PrintString_Sel, not on
-            // the remaining text.
-            e.Graphics.MeasureString(this.PrintString_Sel, this.textBox1.Font, size, StringFormat.GenericTypographic, out num, out num3);
-            if (num3 == 0)
+            // charsFitted receives the number of characters that fit inside the margins and
+            // linesFitted the number of lines they fill; both are measured on the whole
+            // PrintString_Sel, not on the remaining text.
+            e.Graphics.MeasureString(this.PrintString_Sel, this.textBox1.Font, size, StringFormat.GenericTypographic, out charsFitted, out linesFitted);
+            if (linesFitted == 0)
             {
                 if (this.PageNr == 0 && this.PrintTriggered)
                 {
@@ -154,62 +144,62 @@ namespace TextEdi
             }
             // Average characters per printed line plus one. Example: 2400 characters fitted on 60
             // lines gives 41; the line breaks and page-number spacing below are sized from this.
-            num6 = num / num3 + 1;
-            if (num6 < 1)
+            charsPerLine = charsFitted / linesFitted + 1;
+            if (charsPerLine < 1)
             {
-                num6 = 1;
+                charsPerLine = 1;
             }
             int selection = this.PrintSelection;
             if (selection > 0)
             {
-                fromPage = this.printDialog1.PrinterSettings.FromPage;
-                // Page range: start at (FromPage - 1) * num and end at (PrintSelection + FromPage
-                // - 1) * num, capped at the text length. Example: FromPage 2, PrintSelection 3, num
-                // 2000 gives characters 2000 to 8000.
-                num7 = (this.PrintSelection + fromPage - 1) * num;
-                if (num7 > this.PrintString_Sel.Length)
+                offset = this.printDialog1.PrinterSettings.FromPage;
+                // Page range: start at (FromPage - 1) * charsFitted and end at (PrintSelection +
+                // FromPage - 1) * charsFitted, capped at the text length. Example: FromPage 2,
+                // PrintSelection 3, charsFitted 2000 gives characters 2000 to 8000.
+                limit = (this.PrintSelection + offset - 1) * charsFitted;
+                if (limit > this.PrintString_Sel.Length)
                 {
-                    num7 = this.PrintString_Sel.Length;
+                    limit = this.PrintString_Sel.Length;
                 }
-                fromPage = (fromPage - 1) * num;
-                string text3 = this.PrintString_Sel.Substring(fromPage, num7 - fromPage);
-                num8 = text3.LastIndexOf(" ");
-                num9 = text3.LastIndexOf("\r\n");
+                offset = (offset - 1) * charsFitted;
+                string rangeText = this.PrintString_Sel.Substring(offset, limit - offset);
+                space = rangeText.LastIndexOf(" ");
+                lineBreak = rangeText.LastIndexOf("\r\n");
                 // Cut at the last line break when it follows the last space or lies within three
                 // lines of the end; otherwise cut at the last space. A range that reaches the text
                 // end, or holds neither, is kept whole.
-                if (num9 > num8 || text3.Length - num9 <= num6 * 3)
+                if (lineBreak > space || rangeText.Length - lineBreak <= charsPerLine * 3)
                 {
-                    num4 = num9;
+                    cutAt = lineBreak;
                 }
                 else
                 {
-                    num4 = num8;
+                    cutAt = space;
                 }
-                if (num4 < 0 || num7 == this.PrintString_Sel.Length)
+                if (cutAt < 0 || limit == this.PrintString_Sel.Length)
                 {
-                    num4 = text3.Length;
+                    cutAt = rangeText.Length;
                 }
-                text3 = text3.Substring(0, num4);
-                num8 = text3.IndexOf(" ");
-                num9 = text3.IndexOf("\r\n");
+                rangeText = rangeText.Substring(0, cutAt);
+                space = rangeText.IndexOf(" ");
+                lineBreak = rangeText.IndexOf("\r\n");
                 // Skip the partial first word, or the partial first line when its break comes
                 // early, so the range starts on a whole word or line.
-                if (fromPage == 0)
+                if (offset == 0)
                 {
                     // From the text start there is nothing to skip.
                 }
-                else if (num9 >= num8 && num9 > (num6 << 1))
+                else if (lineBreak >= space && lineBreak > charsPerLine * 2)
                 {
-                    num4 = -1 - num8 + num4;
-                    fromPage = num8 + 1;
+                    cutAt = -1 - space + cutAt;
+                    offset = space + 1;
                 }
                 else
                 {
-                    num4 = -1 - num9 + num4;
-                    fromPage = num9 + 1;
+                    cutAt = -1 - lineBreak + cutAt;
+                    offset = lineBreak + 1;
                 }
-                string printString_Sel = text3.Substring(fromPage, num4);
+                string printString_Sel = rangeText.Substring(offset, cutAt);
                 this.PrintString_Sel = printString_Sel;
                 this.PrintString = printString_Sel;
                 // A negative value keeps this trimming to the first page; the trimmed text becomes
@@ -218,159 +208,154 @@ namespace TextEdi
             }
             else if (selection == -1)
             {
-                Point pt = new Point(0, 0);
-                int charIndexFromPosition = this.textBox1.GetCharIndexFromPosition(pt);
-                int num10 = num;
-                if (num10 + charIndexFromPosition > this.PrintString_Sel.Length)
+                int firstVisible = this.textBox1.GetCharIndexFromPosition(new Point(0, 0));
+                int pageLength = charsFitted;
+                if (pageLength + firstVisible > this.PrintString_Sel.Length)
                 {
-                    num10 = this.PrintString_Sel.Length - charIndexFromPosition;
+                    pageLength = this.PrintString_Sel.Length - firstVisible;
                 }
-                string text4 = this.PrintString_Sel.Substring(charIndexFromPosition, num10);
-                num8 = text4.LastIndexOf(" ");
-                num9 = text4.LastIndexOf("\r\n");
-                if (num9 > num8 || num10 - num9 <= num6 * 3)
+                string visibleText = this.PrintString_Sel.Substring(firstVisible, pageLength);
+                space = visibleText.LastIndexOf(" ");
+                lineBreak = visibleText.LastIndexOf("\r\n");
+                if (lineBreak > space || pageLength - lineBreak <= charsPerLine * 3)
                 {
-                    num4 = num9;
+                    cutAt = lineBreak;
                 }
                 else
                 {
-                    num4 = num8;
+                    cutAt = space;
                 }
-                if (num4 < 0 || charIndexFromPosition + num10 == this.PrintString_Sel.Length)
+                if (cutAt < 0 || firstVisible + pageLength == this.PrintString_Sel.Length)
                 {
-                    num4 = num10;
+                    cutAt = pageLength;
                 }
-                text4 = text4.Substring(0, num4);
-                num8 = text4.IndexOf(" ");
-                num9 = text4.IndexOf("\r\n");
-                if (charIndexFromPosition == 0)
+                visibleText = visibleText.Substring(0, cutAt);
+                space = visibleText.IndexOf(" ");
+                lineBreak = visibleText.IndexOf("\r\n");
+                if (firstVisible == 0)
                 {
                     // From the text start there is nothing to skip.
-                    fromPage = 0;
+                    offset = 0;
                 }
-                else if (num9 >= num8 && num9 > (num6 << 1))
+                else if (lineBreak >= space && lineBreak > charsPerLine * 2)
                 {
-                    num4 = -1 - num8 + num4;
-                    fromPage = num8 + 1;
+                    cutAt = -1 - space + cutAt;
+                    offset = space + 1;
                 }
                 else
                 {
-                    num4 = -1 - num9 + num4;
-                    fromPage = num9 + 1;
+                    cutAt = -1 - lineBreak + cutAt;
+                    offset = lineBreak + 1;
                 }
-                string text5 = text4.Substring(fromPage, num4);
-                this.PrintString_Sel = text5;
-                this.PrintString = text5;
+                string trimmed = visibleText.Substring(offset, cutAt);
+                this.PrintString_Sel = trimmed;
+                this.PrintString = trimmed;
                 this.PrintSelection = -3;
             }
-            Rectangle marginBounds = e.MarginBounds;
-            int num11 = (int)(double)this.textBox1.Font.Size;
+            int fontPoints = (int)this.textBox1.Font.Size;
             // Font size is in points and the margin height in hundredths of an inch. Example: 900
             // / 10 / 2 = 45, so fewer than 42 measured lines count as fitting on one page.
-            if (num3 + 3 < marginBounds.Height / num11 / 2)
+            if (linesFitted + 3 < e.MarginBounds.Height / fontPoints / 2)
             {
-                text2 = this.PrintString;
-                text = text2;
-                flag = true;
+                pageText = this.PrintString;
+                withPageNumber = true;
                 // Widens the limit so the check before drawing takes the whole text together with
                 // the page number.
-                num = num6 + num + 30;
+                charsFitted = charsPerLine + charsFitted + 30;
             }
             else
             {
                 // Reserves three lines plus ten characters for the page number; a full page
                 // without that room gets no page number.
-                num7 = num6 * 3;
-                fromPage = num - num7 - 10;
-                if (fromPage > 0 && this.PrintString.Length > num6 * 2 + fromPage)
+                limit = charsPerLine * 3;
+                offset = charsFitted - limit - 10;
+                if (offset > 0 && this.PrintString.Length > charsPerLine * 2 + offset)
                 {
-                    text = this.PrintString.Substring(0, fromPage);
-                    flag = true;
+                    pageText = this.PrintString.Substring(0, offset);
+                    withPageNumber = true;
                 }
                 else
                 {
-                    if (this.PrintString.Length > num)
+                    if (this.PrintString.Length > charsFitted)
                     {
-                        text = this.PrintString.Substring(0, num);
-                        fromPage = num;
-                        flag = false;
+                        pageText = this.PrintString.Substring(0, charsFitted);
+                        offset = charsFitted;
+                        withPageNumber = false;
                     }
                     else
                     {
-                        text2 = this.PrintString;
-                        text = text2;
-                        fromPage = text2.Length;
-                        flag = true;
+                        pageText = this.PrintString;
+                        offset = pageText.Length;
+                        withPageNumber = true;
                     }
                 }
-                num8 = text.LastIndexOf(" ");
-                num9 = text.LastIndexOf("\r\n");
-                if (num9 > num8 || fromPage - num9 <= num7)
+                space = pageText.LastIndexOf(" ");
+                lineBreak = pageText.LastIndexOf("\r\n");
+                if (lineBreak > space || offset - lineBreak <= limit)
                 {
-                    num4 = num9 + 1;
+                    cutAt = lineBreak + 1;
                 }
                 else
                 {
-                    num4 = num8 + 1;
+                    cutAt = space + 1;
                 }
                 // No break found (index -1 gives 0) or a break past the cut falls back to cutting
                 // at the full length.
-                if (num4 > fromPage || num4 <= 0)
+                if (cutAt > offset || cutAt <= 0)
                 {
-                    num4 = fromPage;
+                    cutAt = offset;
                 }
-                text = text.Substring(0, num4);
+                pageText = pageText.Substring(0, cutAt);
             }
             this.PageNr += 1;
-            string text6 = "";
-            if (flag && this.PrintPageNr)
+            string pageNumber = "";
+            if (withPageNumber && this.PrintPageNr)
             {
-                text6 = "\r\n" + "\r\n";
+                pageNumber = "\r\n" + "\r\n";
                 // Indents the page number by about two thirds of a line. Example: 41 - 13 = 28
                 // spaces.
-                num7 = num6 - num6 / 3;
-                if (0 < num7)
+                limit = charsPerLine - charsPerLine / 3;
+                if (0 < limit)
                 {
-                    fromPage = num7;
+                    offset = limit;
                     do
                     {
-                        text6 += " ";
-                        fromPage--;
+                        pageNumber += " ";
+                        offset--;
                     }
-                    while (fromPage > 0);
+                    while (offset > 0);
                 }
-                text6 = text6 + "- " + this.PageNr.ToString() + " -";
+                pageNumber = pageNumber + "- " + this.PageNr.ToString() + " -";
             }
-            if (this.PrintString.Length + text6.Length <= num - 10)
+            if (this.PrintString.Length + pageNumber.Length <= charsFitted - 10)
             {
-                text = this.PrintString + text6;
+                pageText = this.PrintString + pageNumber;
                 this.PrintString = "";
             }
-            else if (this.PrintString.Length > num4)
+            else if (this.PrintString.Length > cutAt)
             {
-                string text7 = this.PrintString.Substring(num4);
-                this.PrintString = text7;
-                int num12 = text6.Length + text7.Length;
-                if (text.Length + num12 <= num)
+                string rest = this.PrintString.Substring(cutAt);
+                this.PrintString = rest;
+                if (pageText.Length + pageNumber.Length + rest.Length <= charsFitted)
                 {
-                    text = text + this.PrintString + text6;
+                    pageText = pageText + this.PrintString + pageNumber;
                     this.PrintString = "";
                 }
                 else if (this.PrintSelection == -3)
                 {
-                    if (this.PrintString.Length + text.Length <= num)
+                    if (this.PrintString.Length + pageText.Length <= charsFitted)
                     {
-                        text += this.PrintString;
+                        pageText += this.PrintString;
                         this.PrintString = "";
                     }
-                    else if (text6.Length + text.Length <= num)
+                    else if (pageNumber.Length + pageText.Length <= charsFitted)
                     {
-                        text += text6;
+                        pageText += pageNumber;
                     }
                 }
                 else
                 {
-                    text += text6;
+                    pageText += pageNumber;
                 }
             }
             else
@@ -382,7 +367,7 @@ namespace TextEdi
             // for the appended page number.
             rect.Height += 45;
             rect.Width += 25;
-            e.Graphics.DrawString(text, this.textBox1.Font, Brushes.Black, rect);
+            e.Graphics.DrawString(pageText, this.textBox1.Font, Brushes.Black, rect);
             if (this.PrintString.Length > 0)
             {
                 e.HasMorePages = true;
@@ -402,19 +387,19 @@ namespace TextEdi
             this.PrintTriggered = false;
 		}
 		
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
-            bool arg_0E_0 = disposing;
+		protected override void Dispose(bool disposing) {
             try
             {
-                if (arg_0E_0)
+                if (disposing)
                 {
-                    this.Dispose__FormsLogic( );
+                    this.SaveSettingsAndDisposeComponents();
                 }
             }
             finally
             {
-                // Runs in finally so the base form is disposed even if Dispose__FormsLogic throws.
-                base.Dispose(arg_0E_0);
+                // Runs in finally so the base form is disposed even if
+                // SaveSettingsAndDisposeComponents throws.
+                base.Dispose(disposing);
             }
 		}
 		

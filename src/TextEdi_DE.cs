@@ -348,7 +348,7 @@ namespace TextEdi
             }
         }
 
-        // Füllt ReadSettingsLines[0..27] für Dispose__FormsLogic; Zeilen ohne Wert bleiben leer.
+        // Füllt ReadSettingsLines[0..27] für SaveSettingsAndDisposeComponents; Zeilen ohne Wert bleiben leer.
         private void WriteSettingsToStringArray()
         {
             System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
