@@ -62,10 +62,10 @@ namespace TextEdi
 
         private void notifyIcon2_Click(object sender, EventArgs e)
         {
-            // 0x7d0 is a timeout of 2000 ms. The correction timer starts at the same moment, so
+            // The balloon times out after 2000 ms. The correction timer starts at the same moment, so
             // the icon is refreshed if neither a balloon click nor a balloon close ends the timer
             // first.
-            this.notifyIcon2.ShowBalloonTip(0x7d0);
+            this.notifyIcon2.ShowBalloonTip(2000);
             this.ShowIconCorrectTime.Enabled = true;
             this.ShowIconCorrectTime.Start();
             this.ShowIconCorrectionTimer = 0;
@@ -97,7 +97,7 @@ namespace TextEdi
             this.ShowIconCorrectionTimer = (byte) (this.ShowIconCorrectionTimer + 1);
             // This fires on the 19th tick after a click (more than 18). Hiding the icon and
             // showing it again makes the shell register it afresh, and then the timer stops.
-            if (this.ShowIconCorrectionTimer > 0x12)
+            if (this.ShowIconCorrectionTimer > 18)
             {
                 this.notifyIcon2.Visible = false;
                 this.notifyIcon2.Visible = true;
@@ -125,11 +125,11 @@ namespace TextEdi
                 // In modes other than text mode the font cannot be changed. The signal is 1000, 1500,
                 // 500, 1500 and 1000 Hz, about 290 ms in all, and Console.Beep blocks the UI
                 // thread for that time.
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             else
             {
@@ -176,11 +176,11 @@ namespace TextEdi
         {
             if (Module1.DispMode != DisplayMode.TextDispOn)
             {
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             else
             {
@@ -196,11 +196,11 @@ namespace TextEdi
         {
             if (Module1.DispMode != DisplayMode.TextDispOn)
             {
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             else
             {
@@ -214,11 +214,10 @@ namespace TextEdi
 
         private void SetStatusBar(string BarText)
         {
-            Point location;
             this.StatusBar.Text = BarText;
             // The form is only ever widened, never narrowed, so the status bar fits with a 20 px
             // margin. Bar X 10 and width 500 on a 480 px form give a width of 530.
-            int num = (location = this.StatusBar.Location).X + this.StatusBar.Width;
+            int num = this.StatusBar.Location.X + this.StatusBar.Width;
             if (num > this.Width)
             {
                 this.Width = num + 20;
@@ -240,11 +239,11 @@ namespace TextEdi
             {
                 // The panel needs the editor. Without it the user only hears the signal, but the
                 // search state below is still reset.
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             // Every opening of the panel restarts the search from position 0 with no wrap.
             this.SearchFoundIndex = 0;
@@ -265,11 +264,11 @@ namespace TextEdi
             }
             else
             {
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             this.SearchFoundIndex = 0;
             this.wrap = false;
@@ -449,11 +448,10 @@ namespace TextEdi
             {
                 return;
             }
-            int searchAgainPoint = this.SearchAgainPoint;
             // The offer to go on from the start appears only if a first hit was found (its end
             // is kept, so it lies past 0) and the search has passed it. Answering No leaves the
             // label unchanged.
-            if (searchAgainPoint > 0 && this.SearchFoundIndex >= searchAgainPoint)
+            if (this.SearchAgainPoint > 0 && this.SearchFoundIndex >= this.SearchAgainPoint)
             {
                 if (DialogResult.Yes == MessageBox.Show("Am Anfang fortsetzen?", "Ende der Datei erreicht!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -573,9 +571,9 @@ namespace TextEdi
             Module1.DispMode = DisplayMode.TextDispOn;
             // Entering text mode, which the style and replace handlers require, widens the form
             // to at least 860 px.
-            if (System.Convert.ToInt32(0x35c) > this.Width)
+            if (860 > this.Width)
             {
-                this.Width = System.Convert.ToInt32(0x35c);
+                this.Width = 860;
             }
         }
 
@@ -641,7 +639,7 @@ namespace TextEdi
             while (index < 6);
             // The width is about 5 px per character plus 8 characters of padding. A 20-character
             // name gives (20+8)*5 = 140 px, and the height is 25 px.
-            this.listBoxCodepages.Size = new System.Drawing.Size((maxLength + 8) * 5, 0x19);
+            this.listBoxCodepages.Size = new System.Drawing.Size((maxLength + 8) * 5, 25);
             this.listBoxCodepages.MaxDropDownItems = 6;
             this.listBoxCodepages.Visible = true;
             // This flag is cleared only by the change event, so the assignment below has to
@@ -700,18 +698,18 @@ namespace TextEdi
 
         private void CultureDropDownInit()
         {
-            int index = 0;
+            int maxLength = 0;
             this.toolStripComboBoxCultures.Enabled = true;
             for (int i = 0; i < this.AvailableCultures.Length; i++)
             {
                 string item = this.AvailableCultures[i].DisplayName + " [" + this.AvailableCultures[i].NativeName + "]";
                 this.toolStripComboBoxCultures.Items.Add(item);
-                if (index < item.Length)
+                if (maxLength < item.Length)
                 {
-                    index = item.Length;
+                    maxLength = item.Length;
                 }
             }
-            this.toolStripComboBoxCultures.Size = new System.Drawing.Size((index + 8) * 5, 0x19);
+            this.toolStripComboBoxCultures.Size = new System.Drawing.Size((maxLength + 8) * 5, 25);
             this.toolStripComboBoxCultures.MaxDropDownItems = 12;
             this.Culture_Set = true;
             this.toolStripComboBoxCultures.SelectedIndex = this.CultureIndex;
@@ -856,28 +854,28 @@ namespace TextEdi
 
         private void LanguageDropDownInit()
         {
-            int index = 0;
+            int maxLength = 0;
             // The input language is applied before the list is filled, and the direction check at
             // the end reads it back.
             Application.CurrentInputLanguage = this.AvailableLanguages[this.LanguageIndex];
             this.toolStripComboBoxLanguage.Enabled = true;
             if (0 < this.AvailableLanguages.Count)
             {
-                int num2 = 0;
+                int i = 0;
                 do
                 {
-                    InputLanguage language = this.AvailableLanguages[num2];
+                    InputLanguage language = this.AvailableLanguages[i];
                     string item = language.LayoutName + " [" + language.Culture.DisplayName + ", " + language.Culture.NativeName + "]";
                     this.toolStripComboBoxLanguage.Items.Add(item);
-                    if (index < item.Length)
+                    if (maxLength < item.Length)
                     {
-                        index = item.Length;
+                        maxLength = item.Length;
                     }
-                    num2++;
+                    i++;
                 }
-                while (num2 < this.AvailableLanguages.Count);
+                while (i < this.AvailableLanguages.Count);
             }
-            this.toolStripComboBoxLanguage.Size = new System.Drawing.Size((index + 8) * 5, 0x19);
+            this.toolStripComboBoxLanguage.Size = new System.Drawing.Size((maxLength + 8) * 5, 25);
             this.toolStripComboBoxLanguage.MaxDropDownItems = 12;
             // As with the other dropdowns, this flag stops the initial selection from running the
             // change handler.
@@ -917,11 +915,11 @@ namespace TextEdi
         {
             if (Module1.DispMode != DisplayMode.TextDispOn)
             {
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             else
             {
@@ -983,11 +981,11 @@ namespace TextEdi
         {
             if (Module1.DispMode != DisplayMode.TextDispOn)
             {
-                Console.Beep(0x3e8, 70);
-                Console.Beep(0x5dc, 50);
+                Console.Beep(1000, 70);
+                Console.Beep(1500, 50);
                 Console.Beep(500, 50);
-                Console.Beep(0x5dc, 50);
-                Console.Beep(0x3e8, 70);
+                Console.Beep(1500, 50);
+                Console.Beep(1000, 70);
             }
             else
             {
