@@ -129,7 +129,7 @@ namespace TextEdi
             }
             while (m < 22);
 
-            d = (double)(9975 / 100.0f);
+            d = 99.75;
             str = d.ToString();
             toolStripComboBoxFSize.Items.Add(str);
             Size size = new Size(60, 25);
@@ -244,8 +244,7 @@ namespace TextEdi
                 Console.Beep(1000, 70);
             }
 
-            double d_1 = d;
-            str = d_1.ToString("F2");
+            str = d.ToString("F2");
             TextBoxSize.Text = str;
             // Parses the F2 text again, applies the font and updates the size list.
             TextBoxSize_DoubleClick(sender, e);
@@ -283,9 +282,9 @@ namespace TextEdi
             // 99.5 becomes 100 and is clamped to 99.75 with a beep.
             d = d + 0.5;
 
-            if (d > (double)(9975 / 100.0f))
+            if (d > 99.75)
             {
-                d = (double)(9975 / 100.0f);
+                d = 99.75;
                 Console.Beep(1000, 70);
                 Console.Beep(1500, 50);
                 Console.Beep(500, 50);
@@ -293,8 +292,7 @@ namespace TextEdi
                 Console.Beep(1000, 70);
             }
 
-            double d_1 = d;
-            str = d_1.ToString("F2");
+            str = d.ToString("F2");
             TextBoxSize.Text = str;
             TextBoxSize_DoubleClick(sender, e);
         }
@@ -348,13 +346,12 @@ namespace TextEdi
             {
                 d = 2.5;
             }
-            else if (d > (double)(9975 / 100.0f))
+            else if (d > 99.75)
             {
-                d = (double)(9975 / 100.0f);
+                d = 99.75;
             }
 
-            double d_1 = d;
-            str = d_1.ToString("F2");
+            str = d.ToString("F2");
             TextBoxSize.Text = str;
 
             // The old size is kept so that it and its text can be restored if the Font constructor
@@ -488,7 +485,7 @@ namespace TextEdi
             toolStripButtonMinus.Visible = false;
             toolStripButtonPlus.Visible = false;
             string str;
-            double d = (double)FontSize;
+            double d = FontSize;
             str = d.ToString("F2");
             TextBoxSize.Text = str;
             TextBoxSize.Focus();
@@ -701,10 +698,9 @@ namespace TextEdi
 
         private void TextEdi_DE_DragEnter(object sender, DragEventArgs e)
         {
-            bool flag = true;
             // Only file drops get the Copy effect. Anything else gets None, so DragDrop is not
             // raised for it.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) == flag)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 e.Effect = DragDropEffects.Copy;
             }
@@ -716,8 +712,7 @@ namespace TextEdi
 
         private void textBox1_DragEnter(object sender, DragEventArgs e)
         {
-            bool flag = true;
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) == flag)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 e.Effect = DragDropEffects.Copy;
             }
@@ -749,8 +744,7 @@ namespace TextEdi
 
             if (AskSaveFile)
             {
-                EventArgs empty = EventArgs.Empty;
-                closeToolButton_Click(sender, empty);
+                closeToolButton_Click(sender, EventArgs.Empty);
                 DialogResult dr = GetResultFromVoidFunctions;
 
                 if (dr == DialogResult.Abort || dr == DialogResult.Cancel)
