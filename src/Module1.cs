@@ -54,7 +54,7 @@ namespace TextEdi
         public static TextOrientation TBTextAlign;
         public static FontStyles TBFontStyles;
         public static FontSizes TBFontSize;
-        public static ulong stream1length;
+        public static ulong OpenFileLength;
 
         [STAThread]
         public static void Main()

@@ -597,7 +597,7 @@ namespace TextEdi
             Module1.DispMode = DisplayMode.TextDispOn;
             FileInfo fileInfo = new FileInfo(FileNameString);
             OpenFileInfo = fileInfo;
-            Module1.stream1length = (ulong)fileInfo.Length;
+            Module1.OpenFileLength = (ulong)fileInfo.Length;
             OnlyFileName = OpenFileInfo.Name;
             PathNameString = OpenFileInfo.DirectoryName;
             HeaderString = "Geöffnet: " + FileNameString + " um " + "\r\n" + dateTime.ToLongDateString() + " " + dateTime.ToLongTimeString() + ":";
@@ -671,7 +671,7 @@ namespace TextEdi
 
             FileInfo fileInfo = new FileInfo(FileNameString);
             OpenFileInfo = fileInfo;
-            Module1.stream1length = (ulong)fileInfo.Length;
+            Module1.OpenFileLength = (ulong)fileInfo.Length;
             OnlyFileName = OpenFileInfo.Name;
             PathNameString = OpenFileInfo.DirectoryName;
             HeaderString = "Geöffnet: " + FileNameString + " um " + "\r\n" + dateTime.ToLongDateString() + " " + dateTime.ToLongTimeString() + ":";

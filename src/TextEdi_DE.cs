@@ -9,7 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Threading;
 
-using TextEdi;	//-- Namensraumerweiterung Neu
 
 namespace TextEdi
 {
@@ -47,7 +46,7 @@ namespace TextEdi
                 OnlyFileName = fileInfo.Name;
                 // FileInfo.Length is a long and never negative for an existing file, so the cast
                 // to ulong keeps the value.
-                Module1.stream1length = (ulong)(this.OpenFileInfo.Length);
+                Module1.OpenFileLength = (ulong)(this.OpenFileInfo.Length);
                 PathNameString = OpenFileInfo.DirectoryName;
 
                 // setzt Header für Datei auf,wird immer ausgegeben
@@ -264,14 +263,14 @@ namespace TextEdi
         {
             //-- Stoppt weitere Aktivitäten im Hintergrund
             Stop_Deactivation_Main();
-            string TestString;
-            const string MS_WAIT = "        ";
+            string AboutText;
+            const string CAPTION_PADDING = "        ";
             const string Version = "1.2";
             string   LineBreak = Environment.NewLine;
-            TestString = "QuariRia TextEdi: Datei bearbeiten und mehr." + LineBreak + LineBreak + "Text Editor: verschiedene Codierungen" + LineBreak + LineBreak + "Copyright (c) QuariRia (R) 2014" + LineBreak + LineBreak + "Dieses Program ist installiert am PC:     " + MachineName + LineBreak + "Für die User Domain:                                          " + DomainName + LineBreak + LineBreak + "QuariRia Web - Site: http://www.QuariRia.example";
+            AboutText = "QuariRia TextEdi: Datei bearbeiten und mehr." + LineBreak + LineBreak + "Text Editor: verschiedene Codierungen" + LineBreak + LineBreak + "Copyright (c) QuariRia (R) 2014" + LineBreak + LineBreak + "Dieses Program ist installiert am PC:     " + MachineName + LineBreak + "Für die User Domain:                                          " + DomainName + LineBreak + LineBreak + "QuariRia Web - Site: http://www.QuariRia.example";
 
             // A modal box deactivates the form, so the fade was stopped first.
-            MessageBox.Show(TestString, MS_WAIT + "Über QuariRia (R) TextEdi " + Version + MS_WAIT, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(AboutText, CAPTION_PADDING + "Über QuariRia (R) TextEdi " + Version + CAPTION_PADDING, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
 
@@ -620,16 +619,14 @@ namespace TextEdi
                 SetStatusBar("Neue Text Datei: ");
                 FileChanged = false;
 
-                ArgumentException exc = null;
                 try
                 {
                     // If the stored font settings cannot build a font, the exception is swallowed
                     // and the box keeps its previous font.
                     textBox1.Font = new Font(FontFamily, FontSize, FontStyle, GraphicsUnit.Point, 0);
                 }
-                catch (ArgumentException ex)
+                catch (ArgumentException)
                 {
-                    exc = ex;
                 }
                 textBox1.Visible = true;
                 Initialize_FontSize_Controls();
@@ -640,12 +637,9 @@ namespace TextEdi
 
         private void helpToolStripButton_Click(System.Object sender, System.EventArgs e)
         {
-            ObjectDisposedException ex;
-            NullReferenceException Buffy = null;
             Control HelpControl;
-            const bool Do_nothing = true;
-            ex = null;
-            bool BUFFY_int = false;
+            const bool Not_found = true;
+            bool HelpNotFound = false;
             try
             {
                 // The Control arguments are text, left, top, width and height.
@@ -657,23 +651,21 @@ namespace TextEdi
                 }
                 else
                 {
-                    BUFFY_int = true;
+                    HelpNotFound = true;
                 }
             }
-            catch (NullReferenceException ex1)
+            catch (NullReferenceException)
             {
-                Buffy = ex1;
-                BUFFY_int = true;
+                HelpNotFound = true;
             }
-            catch (ObjectDisposedException exy)
+            catch (ObjectDisposedException)
             {
-                ex = exy;
-                BUFFY_int = true;
+                HelpNotFound = true;
             }
 
             // A missing help file, a null reference or a disposed control all give the same
             // message. Other exceptions are not caught.
-            if (BUFFY_int == Do_nothing)
+            if (HelpNotFound == Not_found)
             {
                 MessageBox.Show("Die passende Version der Hilfe Datei fehlt! Bitte neu installieren!", "HILFE NICHT GEFUNDEN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -817,8 +809,7 @@ namespace TextEdi
             {
                 case DisplayMode.TextDispOn:
                     {
-                        var box = textBox1;
-                        box.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+                        textBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
                         // The alignment is also stored in Module1 so it can be restored later.
                         Module1.TBTextAlign = TextOrientation.TAalignLeftSelected;
                         break;
@@ -839,8 +830,7 @@ namespace TextEdi
             {
                 case DisplayMode.TextDispOn:
                     {
-                        var box = textBox1;
-                        box.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+                        textBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
                         Module1.TBTextAlign = TextOrientation.TAalignCenterSelected;
                         break;
                     }
@@ -860,8 +850,7 @@ namespace TextEdi
             {
                 case DisplayMode.TextDispOn:
                     {
-                        var box = textBox1;
-                        box.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+                        textBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
                         Module1.TBTextAlign = TextOrientation.TAalignRightSelected;
                         break;
                     }
@@ -877,25 +866,25 @@ namespace TextEdi
 
         private void blackOnWhiteToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            SetTextAndRichBoxColors(KnownColor.Black, KnownColor.White);
+            SetTextBoxColors(KnownColor.Black, KnownColor.White);
         }
 
         private void yellowOnBlackToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            SetTextAndRichBoxColors(KnownColor.Yellow, KnownColor.Black);
+            SetTextBoxColors(KnownColor.Yellow, KnownColor.Black);
         }
 
         private void blueOnWhiteToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            SetTextAndRichBoxColors(KnownColor.Blue, KnownColor.White);
+            SetTextBoxColors(KnownColor.Blue, KnownColor.White);
         }
 
         private void oliveToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            SetTextAndRichBoxColors(KnownColor.DarkOliveGreen, KnownColor.LightYellow);
+            SetTextBoxColors(KnownColor.DarkOliveGreen, KnownColor.LightYellow);
         }
 
-        private void SetTextAndRichBoxColors(KnownColor ForeColor, KnownColor BackColor)
+        private void SetTextBoxColors(KnownColor ForeColor, KnownColor BackColor)
         {
             switch (Module1.DispMode)
             {
@@ -908,10 +897,9 @@ namespace TextEdi
                         // The colours are kept in fields as well as on the box. Outside text mode
                         // nothing is stored.
                         TBForeColor = c;
-                        var box = textBox1;
-                        box.ForeColor = TBForeColor;
+                        textBox1.ForeColor = TBForeColor;
                         TBBackColor = cc;
-                        box.BackColor = TBBackColor;
+                        textBox1.BackColor = TBBackColor;
                         break;
                     }
                 default:
