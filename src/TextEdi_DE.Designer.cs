@@ -11,7 +11,7 @@ namespace TextEdi
 	public partial class TextEdi_DE : Form
 	{
 		private OpenFileDialog openFileDialog1;
-		public Thread IsCurrentThread;
+		public Thread MainThread;
 		public TextBox textBox1;
 		private ToolStrip toolStrip1;
 		private ToolStripMenuItem fileToolStripMenuItem;
@@ -177,7 +177,7 @@ namespace TextEdi
 		private bool DoNotBuffer;
 		private bool TextFontFamSizeDropDownAct;
 		private byte PosChangedCounter;
-		private byte ShowIconCorrectionTimer;
+		private byte ShowIconCorrectionTicks;
 		private ToolStripSeparator toolStripSeparator5;
 		private ToolStripMenuItem printPreviewToolStripMenuItem;
 		private ToolStripMenuItem printToolStripMenuItem;

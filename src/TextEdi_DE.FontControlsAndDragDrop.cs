@@ -204,8 +204,8 @@ namespace TextEdi
             string str = TextBoxSize.Text;
             // Both comma and dot become the culture's decimal separator, so "12.5" and "12,5" both
             // parse.
-            str = str.Replace(",", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            str = str.Replace(".", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(",", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(".", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             double d;
 
@@ -253,8 +253,8 @@ namespace TextEdi
         private void toolStripButtonPlus_Click(object sender, EventArgs e)
         {
             string str = TextBoxSize.Text;
-            str = str.Replace(",", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            str = str.Replace(".", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(",", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(".", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             double d;
 
@@ -311,8 +311,8 @@ namespace TextEdi
 
             Stop_Deactivation_Main();
             string str = TextBoxSize.Text;
-            str = str.Replace(",", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            str = str.Replace(".", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(",", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(".", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             double d;
 
@@ -392,8 +392,8 @@ namespace TextEdi
         {
             int n;
             string str = TextBoxSize.Text;
-            str = str.Replace(",", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            str = str.Replace(".", IsCurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(",", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            str = str.Replace(".", MainThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             double d = Convert.ToDouble(str);
 

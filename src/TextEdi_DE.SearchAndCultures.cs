@@ -68,7 +68,7 @@ namespace TextEdi
             this.notifyIcon2.ShowBalloonTip(2000);
             this.ShowIconCorrectTime.Enabled = true;
             this.ShowIconCorrectTime.Start();
-            this.ShowIconCorrectionTimer = 0;
+            this.ShowIconCorrectionTicks = 0;
         }
 
         private void notifyIcon2_BalloonTipShown(object sender, EventArgs e)
@@ -94,10 +94,10 @@ namespace TextEdi
         {
             // The counter is a byte, but it never gets near 255, because it goes back to 0 on the
             // 19th tick or whenever DisableIconCorTimer runs.
-            this.ShowIconCorrectionTimer = (byte) (this.ShowIconCorrectionTimer + 1);
+            this.ShowIconCorrectionTicks = (byte) (this.ShowIconCorrectionTicks + 1);
             // This fires on the 19th tick after a click (more than 18). Hiding the icon and
             // showing it again makes the shell register it afresh, and then the timer stops.
-            if (this.ShowIconCorrectionTimer > 18)
+            if (this.ShowIconCorrectionTicks > 18)
             {
                 this.notifyIcon2.Visible = false;
                 this.notifyIcon2.Visible = true;
@@ -115,7 +115,7 @@ namespace TextEdi
         {
             this.ShowIconCorrectTime.Stop();
             this.ShowIconCorrectTime.Enabled = false;
-            this.ShowIconCorrectionTimer = 0;
+            this.ShowIconCorrectionTicks = 0;
         }
 
         private void customizeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -722,8 +722,8 @@ namespace TextEdi
                 // Application.CurrentCulture is set first. If it throws, the thread cultures are
                 // left as they were.
                 Application.CurrentCulture = this.AvailableCultures[this.CultureIndex];
-                this.IsCurrentThread.CurrentCulture = this.AvailableCultures[this.CultureIndex];
-                this.IsCurrentThread.CurrentUICulture = this.AvailableCultures[this.CultureIndex];
+                this.MainThread.CurrentCulture = this.AvailableCultures[this.CultureIndex];
+                this.MainThread.CurrentUICulture = this.AvailableCultures[this.CultureIndex];
             }
             catch (NotSupportedException)
             {
@@ -737,14 +737,14 @@ namespace TextEdi
                 try
                 {
                     Application.CurrentCulture = this.AvailableCultures[this.CultureIndex];
-                    this.IsCurrentThread.CurrentCulture = this.AvailableCultures[this.CultureIndex];
-                    this.IsCurrentThread.CurrentUICulture = this.AvailableCultures[this.CultureIndex];
+                    this.MainThread.CurrentCulture = this.AvailableCultures[this.CultureIndex];
+                    this.MainThread.CurrentUICulture = this.AvailableCultures[this.CultureIndex];
                 }
                 catch (NotSupportedException)
                 {
                     for (int j = 0; j < this.AvailableCultures.Length; j++)
                     {
-                        if (this.IsCurrentThread.CurrentCulture.DisplayName.Equals(this.AvailableCultures[j].DisplayName))
+                        if (this.MainThread.CurrentCulture.DisplayName.Equals(this.AvailableCultures[j].DisplayName))
                         {
                             this.CultureIndex = j;
                             break;
@@ -781,8 +781,8 @@ namespace TextEdi
                 try
                 {
                     Application.CurrentCulture = this.AvailableCultures[this.CultureIndex];
-                    this.IsCurrentThread.CurrentCulture = this.AvailableCultures[this.CultureIndex];
-                    this.IsCurrentThread.CurrentUICulture = this.AvailableCultures[this.CultureIndex];
+                    this.MainThread.CurrentCulture = this.AvailableCultures[this.CultureIndex];
+                    this.MainThread.CurrentUICulture = this.AvailableCultures[this.CultureIndex];
                 }
                 catch (NotSupportedException)
                 {
@@ -797,7 +797,7 @@ namespace TextEdi
                 // Right-to-left is decided from the thread culture after any revert, so a rejected
                 // culture leaves the layout of the culture still in force. A match on the English
                 // name for Hebrew, Arabic or Aramaic turns it on.
-                if ((!this.IsCurrentThread.CurrentCulture.EnglishName.Contains("Hebrew") && !this.IsCurrentThread.CurrentCulture.EnglishName.Contains("Arabic")) && !this.IsCurrentThread.CurrentCulture.EnglishName.Contains("Aramaic"))
+                if ((!this.MainThread.CurrentCulture.EnglishName.Contains("Hebrew") && !this.MainThread.CurrentCulture.EnglishName.Contains("Arabic")) && !this.MainThread.CurrentCulture.EnglishName.Contains("Aramaic"))
                 {
                     this.textBox1.RightToLeft = RightToLeft.No;
                 }

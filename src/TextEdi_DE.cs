@@ -279,12 +279,12 @@ namespace TextEdi
         {
             InitializeComponent();
 
-            IsCurrentThread = Thread.CurrentThread;
+            MainThread = Thread.CurrentThread;
             MachineName = Environment.MachineName;
             DomainName = Environment.UserDomainName;
             AvailableCultures = System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.AllCultures);
             AvailableLanguages = InputLanguage.InstalledInputLanguages;
-            CultureIndex = Math.Max(0, Array.FindIndex(AvailableCultures, c => c.Name == IsCurrentThread.CurrentCulture.Name));
+            CultureIndex = Math.Max(0, Array.FindIndex(AvailableCultures, c => c.Name == MainThread.CurrentCulture.Name));
             LanguageIndex = Math.Max(0, AvailableLanguages.IndexOf(InputLanguage.CurrentInputLanguage));
             Module1.DispMode = DisplayMode.BinaryDispOff;
 
@@ -379,7 +379,7 @@ namespace TextEdi
         private void saveButton_Click(System.Object sender, System.EventArgs e)
         {
             // Deklariert Variablen und Konstanten
-            string x = "";
+            string StatusText = "";
             string text;
             System.EventArgs evea;
 
@@ -397,11 +397,11 @@ namespace TextEdi
                 {
                     // The status text is built before the mode check but is shown only after a
                     // successful write.
-                    x = FileChangedString + SavetimeString;
+                    StatusText = FileChangedString + SavetimeString;
                 }
                 else
                 {
-                    x = HeaderString + " |> " + SavetimeString;
+                    StatusText = HeaderString + " |> " + SavetimeString;
                 }
                 if (Module1.DispMode != DisplayMode.TextDispOn)
                 {
@@ -421,7 +421,7 @@ namespace TextEdi
                     if (WriteTextFile(text, A))
                     {
                         //-- unbedingt notwendig für Kopfzeile Speicherungssignal!
-                        SetStatusBar(x);
+                        SetStatusBar(StatusText);
                     }
                 }
             }
@@ -438,7 +438,7 @@ namespace TextEdi
             FileInfo TkFileInfo;
             // Deklariert Variablen und Konstanten
             string Call;
-            string x;
+            string StatusText;
             DateTime Zeit;
             DateTime TimeNow;
             TimeNow = System.DateTime.Now;
@@ -453,17 +453,17 @@ namespace TextEdi
             {
                 FileNameString = FileNameBuffy;
                 HeaderString = "Neu gespeichert als: " + FileNameString + "\r\n";
-                x = HeaderString + SavetimeString;
+                StatusText = HeaderString + SavetimeString;
             }
             else if (FileNameString == FileNameBuffy)
             {
                 if (FileChanged)
                 {
-                    x = FileChangedString + SavetimeString;
+                    StatusText = FileChangedString + SavetimeString;
                 }
                 else
                 {
-                    x = HeaderString + " |> " + SavetimeString;
+                    StatusText = HeaderString + " |> " + SavetimeString;
                 }
             }
             else
@@ -474,7 +474,7 @@ namespace TextEdi
                 FileChanged = true;
                 FileNameString = FileNameBuffy;
                 FileChangedString += "\r\n" + "Gespeichert als: " + FileNameString + " |> ";
-                x = FileChangedString + SavetimeString;
+                StatusText = FileChangedString + SavetimeString;
             }
             if (Module1.DispMode == DisplayMode.TextDispOn)
             {
@@ -485,7 +485,7 @@ namespace TextEdi
                 if (WriteTextFile(Call, A))
                 {
                     //-- unbedingt notwendig für Kopfzeile Speicherungssignal!
-                    SetStatusBar(x);
+                    SetStatusBar(StatusText);
                     // File details are refreshed only after a successful write. The next dialog
                     // then starts in the saved file's folder with its name.
                     TkFileInfo = new FileInfo(FileNameString);
@@ -570,7 +570,7 @@ namespace TextEdi
                     // reachable. The balloon tip timeout is 2000 ms.
                     notifyIcon2.Visible = true;
                     notifyIcon2.ShowBalloonTip(2000);
-                    ShowIconCorrectionTimer = 0;
+                    ShowIconCorrectionTicks = 0;
                     this.ShowIconCorrectTime.Enabled = true;
                     this.ShowIconCorrectTime.Start();
                     this.Hide();
