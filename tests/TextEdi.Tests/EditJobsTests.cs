@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TextEdi.Tests
 {
-    /// <summary>Bearbeiten menu and the search panel: jobs 9 to 14.</summary>
+    /// <summary>Bearbeiten menu and the search panel.</summary>
     public class EditJobsTests
     {
         [Fact]

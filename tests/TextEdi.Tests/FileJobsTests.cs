@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TextEdi.Tests
 {
-    /// <summary>Datei and Hilfe menus: jobs 1 to 8, 24 and 27.</summary>
+    /// <summary>Datei and Hilfe menus.</summary>
     public class FileJobsTests
     {
         const string Question = "ACHTUNG: Datei vor dem Schließen speichern!";

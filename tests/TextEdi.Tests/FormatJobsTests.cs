@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TextEdi.Tests
 {
-    /// <summary>Format menu, tool bar, printing, about box and the fade: jobs 15 to 23, 25 and 26.</summary>
+    /// <summary>Format menu, tool bar, printing, about box and the fade.</summary>
     public class FormatJobsTests
     {
         [Fact]
