@@ -9,7 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Threading;
 
-
 namespace TextEdi
 {
     public partial class TextEdi_DE : System.Windows.Forms.Form 
